@@ -1,0 +1,14 @@
+using Xamarin.Forms;
+
+namespace elneLia.Components
+{
+    /// <summary>
+    /// Stack layout grouping related form fields.
+    /// </summary>
+    public sealed class FormGroupLayout : StackLayout
+    {
+        public FormGroupLayout()
+        {
+        }
+    }
+}

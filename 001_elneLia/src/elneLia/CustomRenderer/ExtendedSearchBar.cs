@@ -1,0 +1,15 @@
+using Xamarin.Forms;
+
+namespace elneLia.CustomRenderer
+{
+	/// <summary>
+	/// Plain subclass that a platform renderer can target by type.
+	/// </summary>
+	public class ExtendedSearchBar : SearchBar
+	{
+        public ExtendedSearchBar()
+        {
+        }
+
+    }
+}

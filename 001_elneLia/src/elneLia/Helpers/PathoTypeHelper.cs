@@ -1,0 +1,24 @@
+using fenlaNex.Web.Api.V3.Models;
+
+namespace elneLia.Helpers
+{
+    public static class PathoTypeHelper
+    {
+        /// <summary>
+        /// Low values arrive as "-1" and "-2", high ones as names. Anything unknown, including
+        /// null, maps to Normal.
+        /// </summary>
+        public static ResultPathoType PathoTypeConverter(string PathoType)
+        {
+            return PathoType switch
+            {
+                "Normal" => ResultPathoType.Normal,
+                "High" => ResultPathoType.High,
+                "VeryHigh" => ResultPathoType.VeryHigh,
+                "-1" => ResultPathoType.Low,
+                "-2" => ResultPathoType.VeryLow,
+                _ => ResultPathoType.Normal,
+            };
+        }
+    }
+}

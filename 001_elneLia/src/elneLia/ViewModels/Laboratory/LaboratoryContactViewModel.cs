@@ -1,0 +1,9 @@
+namespace elneLia.ViewModels.Laboratory
+{
+    /// <summary>
+    /// Has no members yet.
+    /// </summary>
+    public class LaboratoryContactViewModel
+    {
+    }
+}

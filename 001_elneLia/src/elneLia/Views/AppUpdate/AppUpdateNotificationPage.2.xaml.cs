@@ -1,0 +1,6 @@
+namespace elneLia.Views.AppUpdate
+{
+    public partial class AppUpdateNotificationPage
+    {
+    }
+}

@@ -1,0 +1,44 @@
+using elneLia.Components;
+using elneLia.Views.Laboratories.Components;
+using System.Linq;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace elneLia.Views.Laboratories
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+	public partial class LaboratoryMessageDetailPage : AppContentPage
+	{
+		private readonly LaboratoryMessageDetailViewModel _vm;
+
+		public LaboratoryMessageDetailPage (LaboratoryMessageListEntryViewModel messageEntry)
+		{
+			BindingContext = _vm = new LaboratoryMessageDetailViewModel (Navigation, messageEntry);
+			InitializeComponent ();
+		}
+
+		protected override async void OnAppearing()
+		{
+			base.OnAppearing();
+			await _vm.LoadMessageHistory();
+			// Runs only after the history has loaded, because the list has no items to scroll to
+			// before then. This repeats each time the page appears.
+			ScrollToOpenMessage();
+		}
+
+		private void ScrollToOpenMessage()
+		{
+			var visibleMessages = _vm.MessageHistory.FirstOrDefault(x => x.SelectedMessage.IsVisible);
+			if (visibleMessages.Count != 0)
+			{
+				ViewMessageList.ScrollTo(visibleMessages.First());
+			}
+			else
+			{
+				var inVisibleMessages = _vm.MessageHistory.FirstOrDefault(x => !x.SelectedMessage.IsVisible);
+				// End places the last collapsed message at the bottom of the view.
+				ViewMessageList.ScrollTo(inVisibleMessages.Last(),position: ScrollToPosition.End);
+			}
+		}
+	}
+}
