@@ -1,25 +1,40 @@
 namespace fenlaNex.Web.Api.V3.Models
 {
-    using System.Runtime.Serialization;
-
     /// <summary>
-    /// Defines values for PatientIdentityType.
+    /// Possible types of a patients identity 
     /// </summary>
+    /// <remarks>
+    /// Each EnumMember value matches the member name, and the extension methods below must use
+    /// the same strings.
+    /// </remarks>
+    [Newtonsoft.Json.JsonConverter(typeof(Newtonsoft.Json.Converters.StringEnumConverter))]
     public enum PatientIdentityType
     {
         /// <summary>
-        /// Each EnumMember value matches the member name, and the extension methods below must use
-        /// the same strings.
+        /// Unknown or undefined type
         /// </summary>
-        [EnumMember(Value = "Unknown")]
-        Unknown,
-        [EnumMember(Value = "IdCard")]
-        IdCard,
-        [EnumMember(Value = "Passport")]
-        Passport,
-        [EnumMember(Value = "CompanyCard")]
-        CompanyCard
+        [System.Runtime.Serialization.EnumMember(Value = @"Unknown")]
+        Unknown = 0,
+
+        /// <summary>
+        /// Identity given by an ID card
+        /// </summary>
+        [System.Runtime.Serialization.EnumMember(Value = @"IdCard")]
+        IdCard = 1,
+
+        /// <summary>
+        /// Identity given by a passport
+        /// </summary>
+        [System.Runtime.Serialization.EnumMember(Value = @"Passport")]
+        Passport = 2,
+
+        /// <summary>
+        /// Identity given by a company card
+        /// </summary>
+        [System.Runtime.Serialization.EnumMember(Value = @"CompanyCard")]
+        CompanyCard = 3,
     }
+
     /// <summary>
     /// Converts between the enum and its wire strings by hand. If a member is added, all three
     /// switch statements need a new case.

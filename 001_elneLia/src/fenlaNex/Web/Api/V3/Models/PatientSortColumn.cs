@@ -1,33 +1,54 @@
 namespace fenlaNex.Web.Api.V3.Models
 {
-    using System.Runtime.Serialization;
-
     /// <summary>
-    /// Defines values for PatientSortColumn.
+    /// Lastname is 0, so an unset sort column sorts by last name; None is 5 and has to be sent
+    /// explicitly to turn sorting off. Values travel by their EnumMember names.
     /// </summary>
+    /// <remarks>
+    /// Each wire string matches the member name; the extension switches below must stay in line
+    /// with them.
+    /// </remarks>
+    [Newtonsoft.Json.JsonConverter(typeof(Newtonsoft.Json.Converters.StringEnumConverter))]
     public enum PatientSortColumn
     {
         /// <summary>
-        /// Each wire string matches the member name; the extension switches below must stay in line
-        /// with them.
+        /// Nach Nachname sortieren
         /// </summary>
-        [EnumMember(Value = "Lastname")]
-        Lastname,
-        [EnumMember(Value = "Created")]
-        Created,
-        [EnumMember(Value = "Modified")]
-        Modified,
-        [EnumMember(Value = "Sender")]
-        Sender,
-        [EnumMember(Value = "DateOfBirth")]
-        DateOfBirth,
+        [System.Runtime.Serialization.EnumMember(Value = @"Lastname")]
+        Lastname = 0,
+
+        /// <summary>
+        /// Nach Patientnanlagedatum sortieren
+        /// </summary>
+        [System.Runtime.Serialization.EnumMember(Value = @"Created")]
+        Created = 1,
+
+        /// <summary>
+        /// Nach Patientenänderungsdatum sortieren
+        /// </summary>
+        [System.Runtime.Serialization.EnumMember(Value = @"Modified")]
+        Modified = 2,
+
+        /// <summary>
+        /// Nach einsendenden Arzt sortieren
+        /// </summary>
+        [System.Runtime.Serialization.EnumMember(Value = @"Sender")]
+        Sender = 3,
+
+        /// <summary>
+        /// Nach Geburtstag sortieren
+        /// </summary>
+        [System.Runtime.Serialization.EnumMember(Value = @"DateOfBirth")]
+        DateOfBirth = 4,
+
         /// <summary>
         /// None is a real value sent as "None". It is different from a null column, which
         /// ToSerializedValue turns into null.
         /// </summary>
-        [EnumMember(Value = "None")]
-        None
+        [System.Runtime.Serialization.EnumMember(Value = @"None")]
+        None = 5,
     }
+
     /// <summary>
     /// Hand-written enum to string mapping. Adding a column means changing the enum,
     /// ToSerializedValue and the parser.

@@ -1,49 +1,67 @@
 namespace fenlaNex.Web.Api.V3.Models
 {
-    using System.Runtime.Serialization;
-
     /// <summary>
-    /// Defines values for PersonStatus.
+    /// FirstInducer is 0, so an unset status deserializes as FirstInducer; there is no Unknown
+    /// member. Each status is exchanged by its EnumMember string, so the names must match the
+    /// service exactly. Patient and Insurant are separate values, and so are the sender, recipient
+    /// and institution variants.
     /// </summary>
+    /// <remarks>
+    /// Wire strings match the member names, and both switch statements below must list all
+    /// sixteen members.
+    /// </remarks>
+    [Newtonsoft.Json.JsonConverter(typeof(Newtonsoft.Json.Converters.StringEnumConverter))]
     public enum PersonStatus
     {
-        /// <summary>
-        /// Wire strings match the member names, and both switch statements below must list all
-        /// sixteen members.
-        /// </summary>
-        [EnumMember(Value = "FirstInducer")]
-        FirstInducer,
-        [EnumMember(Value = "SenderDoctor")]
-        SenderDoctor,
-        [EnumMember(Value = "SenderOther")]
-        SenderOther,
-        [EnumMember(Value = "Insurant")]
-        Insurant,
-        [EnumMember(Value = "InvoiceRecipient")]
-        InvoiceRecipient,
-        [EnumMember(Value = "Representative")]
-        Representative,
-        [EnumMember(Value = "LaboratoryDoctor")]
-        LaboratoryDoctor,
-        [EnumMember(Value = "ServiceProvider")]
-        ServiceProvider,
-        [EnumMember(Value = "SoftwareResponsible")]
-        SoftwareResponsible,
-        [EnumMember(Value = "AdditionalResultRecipient")]
-        AdditionalResultRecipient,
-        [EnumMember(Value = "Owner")]
-        Owner,
-        [EnumMember(Value = "Patient")]
-        Patient,
-        [EnumMember(Value = "Remitter")]
-        Remitter,
-        [EnumMember(Value = "GovernmentInstitution")]
-        GovernmentInstitution,
-        [EnumMember(Value = "OtherLegalPerson")]
-        OtherLegalPerson,
-        [EnumMember(Value = "OtherMedicalInstitution")]
-        OtherMedicalInstitution
+        [System.Runtime.Serialization.EnumMember(Value = @"FirstInducer")]
+        FirstInducer = 0,
+
+        [System.Runtime.Serialization.EnumMember(Value = @"SenderDoctor")]
+        SenderDoctor = 1,
+
+        [System.Runtime.Serialization.EnumMember(Value = @"SenderOther")]
+        SenderOther = 2,
+
+        [System.Runtime.Serialization.EnumMember(Value = @"Insurant")]
+        Insurant = 3,
+
+        [System.Runtime.Serialization.EnumMember(Value = @"InvoiceRecipient")]
+        InvoiceRecipient = 4,
+
+        [System.Runtime.Serialization.EnumMember(Value = @"Representative")]
+        Representative = 5,
+
+        [System.Runtime.Serialization.EnumMember(Value = @"LaboratoryDoctor")]
+        LaboratoryDoctor = 6,
+
+        [System.Runtime.Serialization.EnumMember(Value = @"ServiceProvider")]
+        ServiceProvider = 7,
+
+        [System.Runtime.Serialization.EnumMember(Value = @"SoftwareResponsible")]
+        SoftwareResponsible = 8,
+
+        [System.Runtime.Serialization.EnumMember(Value = @"AdditionalResultRecipient")]
+        AdditionalResultRecipient = 9,
+
+        [System.Runtime.Serialization.EnumMember(Value = @"Owner")]
+        Owner = 10,
+
+        [System.Runtime.Serialization.EnumMember(Value = @"Patient")]
+        Patient = 11,
+
+        [System.Runtime.Serialization.EnumMember(Value = @"Remitter")]
+        Remitter = 12,
+
+        [System.Runtime.Serialization.EnumMember(Value = @"GovernmentInstitution")]
+        GovernmentInstitution = 13,
+
+        [System.Runtime.Serialization.EnumMember(Value = @"OtherLegalPerson")]
+        OtherLegalPerson = 14,
+
+        [System.Runtime.Serialization.EnumMember(Value = @"OtherMedicalInstitution")]
+        OtherMedicalInstitution = 15,
     }
+
     /// <summary>
     /// Manual mapping for PersonStatus. Any member left out of a switch turns into null without
     /// warning.

@@ -1,20 +1,21 @@
 namespace fenlaNex.Web.Api.V3.Models
 {
-    using System.Runtime.Serialization;
-
     /// <summary>
-    /// Defines values for PrepareVeterinaryOrderBilling.
+    /// Customer is 0 and is the default. Values go by name.
     /// </summary>
+    /// <remarks>
+    /// Only two billing targets exist; the wire strings match the member names.
+    /// </remarks>
+    [Newtonsoft.Json.JsonConverter(typeof(Newtonsoft.Json.Converters.StringEnumConverter))]
     public enum PrepareVeterinaryOrderBilling
     {
-        /// <summary>
-        /// Only two billing targets exist; the wire strings match the member names.
-        /// </summary>
-        [EnumMember(Value = "Customer")]
-        Customer,
-        [EnumMember(Value = "Sender")]
-        Sender
+        [System.Runtime.Serialization.EnumMember(Value = @"Customer")]
+        Customer = 0,
+
+        [System.Runtime.Serialization.EnumMember(Value = @"Sender")]
+        Sender = 1,
     }
+
     /// <summary>
     /// Enum to string mapping for billing. Both switch statements must list every member.
     /// </summary>

@@ -1,0 +1,44 @@
+namespace fenlaNex.Web.Api.V3
+{
+    using Microsoft.Rest;
+    using Models;
+    using System.Collections;
+    using System.Collections.Generic;
+    using System.Threading;
+    using System.Threading.Tasks;
+
+    /// <summary>
+    /// Feedback operations.
+    /// </summary>
+    public partial class Feedback : IServiceOperations<FenlaNexAPIv3>, IFeedback
+    {
+        /// <summary>
+        /// Initializes a new instance of the Feedback class.
+        /// </summary>
+        /// <param name='client'>
+        /// Reference to the service client.
+        /// </param>
+        /// <exception cref="System.ArgumentNullException">
+        /// Thrown when a required parameter is null
+        /// </exception>
+        public Feedback(FenlaNexAPIv3 client)
+        {
+            if (client == null)
+            {
+                throw new System.ArgumentNullException("client");
+            }
+            Client = client;
+        }
+
+        /// <summary>
+        /// Gets a reference to the FenlaNexAPIv3
+        /// </summary>
+        public FenlaNexAPIv3 Client { get; private set; }
+
+        /// <inheritdoc />
+        public Task<HttpOperationResponse> CreateWithHttpMessagesAsync(FeedbackRequest request, Dictionary<string, List<string>> customHeaders = null, CancellationToken cancellationToken = default(CancellationToken))
+        {
+            return Client.SendAsync(Routes.Feedback.Create, request, customHeaders, cancellationToken);
+        }
+    }
+}

@@ -1,0 +1,16 @@
+namespace fenlaNex.Web.Api.V3
+{
+    using Microsoft.Rest;
+    using Models;
+    using System.Collections;
+    using System.Collections.Generic;
+    using System.Threading;
+    using System.Threading.Tasks;
+
+    /// <summary>
+    /// Doctor operations.
+    /// </summary>
+    public partial interface IDoctor
+    {
+    }
+}

@@ -1,0 +1,18 @@
+namespace fenlaNex.Web.Api.V3.Models
+{
+    /// <summary>
+    /// Defines values for RequestSupport.
+    /// </summary>
+    [Newtonsoft.Json.JsonConverter(typeof(Newtonsoft.Json.Converters.StringEnumConverter))]
+    public enum RequestSupport
+    {
+        [System.Runtime.Serialization.EnumMember(Value = @"Unknown")]
+        Unknown = 0,
+
+        [System.Runtime.Serialization.EnumMember(Value = @"Specialist")]
+        Specialist = 1,
+
+        [System.Runtime.Serialization.EnumMember(Value = @"Microbiology")]
+        Microbiology = 2,
+    }
+}
