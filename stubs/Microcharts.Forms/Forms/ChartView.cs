@@ -1,0 +1,16 @@
+// Stands in for Microcharts.Forms' ChartView: a view that shows a chart.
+using Xamarin.Forms;
+
+namespace Microcharts.Forms
+{
+    public class ChartView : View
+    {
+        public static readonly BindableProperty ChartProperty = BindableProperty.Create(nameof(Chart), typeof(Chart), typeof(ChartView));
+
+        public Chart Chart
+        {
+            get => (Chart)GetValue(ChartProperty);
+            set => SetValue(ChartProperty, value);
+        }
+    }
+}

@@ -1,0 +1,133 @@
+// Stands in for Plugin.Fingerprint: the phone's fingerprint sensor. No finger is enrolled until the phone stand-in (or a
+// test) sets FingerprintDevice.Enrolled. A prompt stays open as FingerprintDevice.Prompt until the device answers it with
+// FingerprintDevice.Answer (a matching finger, a finger that does not match, or the cancel button); an answer given while
+// no prompt is open is kept for the next prompt.
+using System;
+using System.Threading;
+using System.Threading.Tasks;
+using Plugin.Fingerprint.Abstractions;
+
+namespace Plugin.Fingerprint
+{
+    public static class CrossFingerprint
+    {
+        public static IFingerprint Current { get; } = new FingerprintImplementation();
+    }
+
+    public enum FingerprintAnswer
+    {
+        Ok,
+        Fail,
+        Cancel
+    }
+
+    /// <summary>
+    /// The sensor as the phone stand-in or a test controls it.
+    /// </summary>
+    public static class FingerprintDevice
+    {
+        static readonly object Gate = new object();
+        static TaskCompletionSource<FingerprintAnswer> _pending;
+        static FingerprintAnswer? _nextAnswer;
+
+        public static bool Enrolled { get; set; }
+
+        /// <summary>
+        /// The open prompt (its title and reason), or null.
+        /// </summary>
+        public static AuthenticationRequestConfiguration Prompt { get; private set; }
+
+        /// <summary>
+        /// Raised when a prompt opens or closes.
+        /// </summary>
+        public static event EventHandler PromptChanged;
+
+        public static void Answer(FingerprintAnswer answer)
+        {
+            TaskCompletionSource<FingerprintAnswer> pending;
+            lock (Gate)
+            {
+                pending = _pending;
+                if (pending == null)
+                {
+                    _nextAnswer = answer;
+                    return;
+                }
+                Close();
+            }
+            PromptChanged?.Invoke(null, EventArgs.Empty);
+            pending.TrySetResult(answer);
+        }
+
+        internal static Task<FingerprintAnswer> Show(AuthenticationRequestConfiguration config, CancellationToken cancellationToken)
+        {
+            TaskCompletionSource<FingerprintAnswer> replaced;
+            var pending = new TaskCompletionSource<FingerprintAnswer>(TaskCreationOptions.RunContinuationsAsynchronously);
+            lock (Gate)
+            {
+                if (_nextAnswer is FingerprintAnswer answer)
+                {
+                    _nextAnswer = null;
+                    return Task.FromResult(answer);
+                }
+                // A new prompt closes one still open, as cancelled.
+                replaced = _pending;
+                _pending = pending;
+                Prompt = config;
+            }
+            replaced?.TrySetResult(FingerprintAnswer.Cancel);
+            PromptChanged?.Invoke(null, EventArgs.Empty);
+            cancellationToken.Register(() =>
+            {
+                lock (Gate)
+                {
+                    if (_pending != pending)
+                        return;
+                    Close();
+                }
+                PromptChanged?.Invoke(null, EventArgs.Empty);
+                pending.TrySetResult(FingerprintAnswer.Cancel);
+            });
+            return pending.Task;
+        }
+
+        static void Close()
+        {
+            _pending = null;
+            Prompt = null;
+        }
+    }
+
+    internal sealed class FingerprintImplementation : IFingerprint
+    {
+        public Task<FingerprintAvailability> GetAvailabilityAsync(bool allowAlternativeAuthentication = false)
+            => Task.FromResult(FingerprintDevice.Enrolled ? FingerprintAvailability.Available : FingerprintAvailability.NoFingerprint);
+
+        /// <summary>
+        /// The sensor reads fingers only, so a fingerprint is the one type it offers, once a finger is enrolled.
+        /// </summary>
+        public Task<AuthenticationType> GetAuthenticationTypeAsync()
+            => Task.FromResult(FingerprintDevice.Enrolled ? AuthenticationType.Fingerprint : AuthenticationType.None);
+
+        public async Task<bool> IsAvailableAsync(bool allowAlternativeAuthentication = false)
+            => await GetAvailabilityAsync(allowAlternativeAuthentication) == FingerprintAvailability.Available;
+
+        public async Task<FingerprintAuthenticationResult> AuthenticateAsync(AuthenticationRequestConfiguration authRequestConfig, CancellationToken cancellationToken = default)
+        {
+            if (!FingerprintDevice.Enrolled)
+                return new FingerprintAuthenticationResult
+                {
+                    Status = FingerprintAuthenticationResultStatus.NotAvailable,
+                    ErrorMessage = "No fingerprint is enrolled on this device."
+                };
+
+            var answer = await FingerprintDevice.Show(authRequestConfig, cancellationToken);
+            return new FingerprintAuthenticationResult
+            {
+                Status = answer == FingerprintAnswer.Ok ? FingerprintAuthenticationResultStatus.Succeeded
+                    : answer == FingerprintAnswer.Fail ? FingerprintAuthenticationResultStatus.Failed
+                    : FingerprintAuthenticationResultStatus.Canceled
+            };
+        }
+    }
+}
