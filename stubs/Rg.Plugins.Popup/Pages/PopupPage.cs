@@ -65,5 +65,13 @@ namespace Rg.Plugins.Popup.Pages
         {
             return CloseWhenBackgroundIsClicked;
         }
+
+        /// <summary>
+        /// A popup is no page of the navigation stack: by default the back button closes it (false: not handled).
+        /// </summary>
+        protected override bool OnBackButtonPressed()
+        {
+            return false;
+        }
     }
 }

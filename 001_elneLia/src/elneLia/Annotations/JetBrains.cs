@@ -6,6 +6,11 @@ namespace elneLia.Annotations
     /// Code-analysis annotations. They hold only metadata and change nothing at runtime.
     /// </summary>
     [AttributeUsage(AttributeTargets.Method | AttributeTargets.Parameter | AttributeTargets.Field | 
+                    AttributeTargets.Property | AttributeTargets.Delegate | AttributeTargets.Event | 
+                    AttributeTargets.Class | AttributeTargets.Interface | AttributeTargets.GenericParameter)]
+    public sealed class NotNullAttribute : Attribute { }
+
+    [AttributeUsage(AttributeTargets.Method | AttributeTargets.Parameter | AttributeTargets.Field | 
                     AttributeTargets.Property | AttributeTargets.Delegate)]
     public sealed class ItemNotNullAttribute : Attribute { }
 

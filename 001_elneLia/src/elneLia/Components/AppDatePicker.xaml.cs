@@ -65,7 +65,7 @@ namespace elneLia.Components
         {
             if (sender is FormProperty fp)
             {
-                if (args.PropertyName == nameof(FormProperty.Value))
+                if (args.PropertyName == nameof(FormProperty<object>.Value))
                 {
                     SetDate(fp);
                 }

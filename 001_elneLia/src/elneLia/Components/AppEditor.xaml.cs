@@ -82,7 +82,7 @@ namespace elneLia.Components
         {
             if (sender is FormProperty fp)
             {
-                if (args.PropertyName == nameof(FormProperty.Value))
+                if (args.PropertyName == nameof(FormProperty<object>.Value))
                 {
                     Text = fp.GetValueObject() as string;
                 }

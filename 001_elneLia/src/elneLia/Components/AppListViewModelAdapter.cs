@@ -12,6 +12,18 @@ namespace elneLia.Components
         private readonly AppListView _view;
 
         /// <summary>
+        /// Connects the view to the view model: rows appearing and scrolling are passed on to it.
+        /// </summary>
+        public AppListViewModelAdapter(AppListView view, BaseListViewModel<TItem> viewModel)
+        {
+            _view = view ?? throw new ArgumentNullException(nameof(view));
+            _vm = viewModel ?? throw new ArgumentNullException(nameof(viewModel));
+
+            _view.ItemAppearing += OnViewItemAppearingHandler;
+            _view.Scrolled += OnViewScrolled;
+        }
+
+        /// <summary>
         /// Items of another type are ignored, so header or placeholder rows never reach the view
         /// model.
         /// </summary>

@@ -31,7 +31,7 @@ namespace elneLia.Components
                 {
                     // Setting the value here can raise Value changed on the property, which sets
                     // SelectedItem back to the same object, so the round trip ends.
-                    formProperty.SetValueObject(SelectedItem);
+                    formProperty.SetValueObject(SelectedItem, elneLia.ViewModels.Validation.ValidationScenario.FullChange);
                 }
             }
         }
@@ -74,7 +74,7 @@ namespace elneLia.Components
         {
             if (sender is elneLia.ViewModels.FormProperty prop)
             {
-                if (args.PropertyName == nameof(elneLia.ViewModels.FormProperty.Value))
+                if (args.PropertyName == nameof(elneLia.ViewModels.FormProperty<object>.Value))
                 {
                     SetSelectedItem(prop);
                 }

@@ -1,10 +1,8 @@
-using elneLia.Converters;
 using System;
 using System.Threading.Tasks;
 using Xamarin.CommunityToolkit.UI.Views;
 using Xamarin.Forms;
 using Application = Xamarin.Forms.Application;
-using StackOrientation = Xamarin.CommunityToolkit.UI.Views.StackOrientation;
 
 namespace elneLia.Components
 {

@@ -64,7 +64,7 @@ namespace elneLia.Components
             {
                 switch (args.PropertyName)
                 {
-                    case nameof(fp.Value):
+                    case nameof(FormProperty<object>.Value):
                         SetIsChecked(fp);
                         break;
                     case nameof(fp.HasErrors):

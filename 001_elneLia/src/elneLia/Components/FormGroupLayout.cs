@@ -5,7 +5,7 @@ namespace elneLia.Components
     /// <summary>
     /// Stack layout grouping related form fields.
     /// </summary>
-    public sealed class FormGroupLayout : StackLayout
+    public class FormGroupLayout : StackLayout
     {
         public FormGroupLayout()
         {

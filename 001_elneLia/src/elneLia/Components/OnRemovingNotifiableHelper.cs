@@ -15,7 +15,7 @@ namespace elneLia.Components
         /// it being removed. Pages of a <see cref="NavigationPage"/> are notified from the top of the stack.
         /// </summary>
         /// <param name="page"> The page to notify. </param>
-        public static void NotifyOnRemoving(Page page)
+        public static void NotifyOnRemoving(this Page page)
         {
             // A page that handles removal itself is responsible for its own children; its
             // navigation stack is not walked here.

@@ -9,6 +9,7 @@ namespace elneLia.Helpers
     using elneLia.Views.PopupPages;
     using elneLia.Views.Wellcome;
     using Rg.Plugins.Popup.Services;
+    using NotificationPage = elneLia.Views.Core.NotificationPage;
 
     public static class PopupUtils
     {

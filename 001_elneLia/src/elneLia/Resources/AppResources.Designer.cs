@@ -132,15 +132,33 @@ namespace elneLia.Resources {
             }
         }
         
+        internal static string api_error_faq_get_UNKNOWN_ERROR {
+            get {
+                return ResourceManager.GetString("api_error_faq_get_UNKNOWN_ERROR", resourceCulture);
+            }
+        }
+        
         internal static string Api_Error_Faq_Get_UnknownError {
             get {
                 return ResourceManager.GetString("Api_Error_Faq_Get_UnknownError", resourceCulture);
             }
         }
         
+        internal static string api_error_general_INVALID_TOKEN {
+            get {
+                return ResourceManager.GetString("api_error_general_INVALID_TOKEN", resourceCulture);
+            }
+        }
+        
         internal static string Api_Error_General_InvalidToken {
             get {
                 return ResourceManager.GetString("Api_Error_General_InvalidToken", resourceCulture);
+            }
+        }
+        
+        internal static string api_error_general_NO_TOKEN {
+            get {
+                return ResourceManager.GetString("api_error_general_NO_TOKEN", resourceCulture);
             }
         }
         
@@ -192,9 +210,33 @@ namespace elneLia.Resources {
             }
         }
         
+        internal static string api_error_laboratory_specification_get_NOT_FOUND {
+            get {
+                return ResourceManager.GetString("api_error_laboratory_specification_get_NOT_FOUND", resourceCulture);
+            }
+        }
+        
+        internal static string api_error_laboratory_specification_get_UNKNOWN_ERROR {
+            get {
+                return ResourceManager.GetString("api_error_laboratory_specification_get_UNKNOWN_ERROR", resourceCulture);
+            }
+        }
+        
         internal static string Api_Error_Laboratory_Specification_Get_UnknownError {
             get {
                 return ResourceManager.GetString("Api_Error_Laboratory_Specification_Get_UnknownError", resourceCulture);
+            }
+        }
+        
+        internal static string api_error_laboratory_specifications_get_NOT_FOUND {
+            get {
+                return ResourceManager.GetString("api_error_laboratory_specifications_get_NOT_FOUND", resourceCulture);
+            }
+        }
+        
+        internal static string api_error_laboratory_specifications_get_UNKNOWN_ERROR {
+            get {
+                return ResourceManager.GetString("api_error_laboratory_specifications_get_UNKNOWN_ERROR", resourceCulture);
             }
         }
         
@@ -240,9 +282,21 @@ namespace elneLia.Resources {
             }
         }
         
+        internal static string api_error_register_NEW_PASSWORD_WRONG {
+            get {
+                return ResourceManager.GetString("api_error_register_NEW_PASSWORD_WRONG", resourceCulture);
+            }
+        }
+        
         internal static string Api_Error_Register_OldPasswordWrong {
             get {
                 return ResourceManager.GetString("Api_Error_Register_OldPasswordWrong", resourceCulture);
+            }
+        }
+        
+        internal static string api_error_register_UNKNOWN_ERROR {
+            get {
+                return ResourceManager.GetString("api_error_register_UNKNOWN_ERROR", resourceCulture);
             }
         }
         
@@ -252,9 +306,21 @@ namespace elneLia.Resources {
             }
         }
         
+        internal static string api_error_resetPassword_UNKNOWN_ERROR {
+            get {
+                return ResourceManager.GetString("api_error_resetPassword_UNKNOWN_ERROR", resourceCulture);
+            }
+        }
+        
         internal static string Api_Error_ResetPassword_UnknownError {
             get {
                 return ResourceManager.GetString("Api_Error_ResetPassword_UnknownError", resourceCulture);
+            }
+        }
+        
+        internal static string api_error_resetPassword_USER_NOT_FOUND {
+            get {
+                return ResourceManager.GetString("api_error_resetPassword_USER_NOT_FOUND", resourceCulture);
             }
         }
         
@@ -288,15 +354,33 @@ namespace elneLia.Resources {
             }
         }
         
+        internal static string app_ERROR {
+            get {
+                return ResourceManager.GetString("app_ERROR", resourceCulture);
+            }
+        }
+        
         internal static string App_Info {
             get {
                 return ResourceManager.GetString("App_Info", resourceCulture);
             }
         }
         
+        internal static string app_INFO {
+            get {
+                return ResourceManager.GetString("app_INFO", resourceCulture);
+            }
+        }
+        
         internal static string App_Warning {
             get {
                 return ResourceManager.GetString("App_Warning", resourceCulture);
+            }
+        }
+        
+        internal static string app_WARNING {
+            get {
+                return ResourceManager.GetString("app_WARNING", resourceCulture);
             }
         }
         
@@ -354,6 +438,12 @@ namespace elneLia.Resources {
             }
         }
         
+        internal static string archived_SUCCESS {
+            get {
+                return ResourceManager.GetString("archived_SUCCESS", resourceCulture);
+            }
+        }
+        
         internal static string Authentication_Authorize2F_StatusCode_409 {
             get {
                 return ResourceManager.GetString("Authentication_Authorize2F_StatusCode_409", resourceCulture);
@@ -390,6 +480,12 @@ namespace elneLia.Resources {
             }
         }
         
+        internal static string BerichtOeffnenMsgBox_Caption {
+            get {
+                return ResourceManager.GetString("BerichtOeffnenMsgBox_Caption", resourceCulture);
+            }
+        }
+        
         internal static string BiometricAuth_Activated {
             get {
                 return ResourceManager.GetString("BiometricAuth_Activated", resourceCulture);
@@ -408,9 +504,39 @@ namespace elneLia.Resources {
             }
         }
         
+        internal static string biometricAuthenticationConfirm {
+            get {
+                return ResourceManager.GetString("biometricAuthenticationConfirm", resourceCulture);
+            }
+        }
+        
         internal static string BiometricAuthenticationCurrentUsername {
             get {
                 return ResourceManager.GetString("BiometricAuthenticationCurrentUsername", resourceCulture);
+            }
+        }
+        
+        internal static string biometricAuthenticationFailed {
+            get {
+                return ResourceManager.GetString("biometricAuthenticationFailed", resourceCulture);
+            }
+        }
+        
+        internal static string biometricAuthenticationHeader {
+            get {
+                return ResourceManager.GetString("biometricAuthenticationHeader", resourceCulture);
+            }
+        }
+        
+        internal static string biometricAuthenticationLogin {
+            get {
+                return ResourceManager.GetString("biometricAuthenticationLogin", resourceCulture);
+            }
+        }
+        
+        internal static string biometricAuthenticationOwn {
+            get {
+                return ResourceManager.GetString("biometricAuthenticationOwn", resourceCulture);
             }
         }
         
@@ -546,6 +672,12 @@ namespace elneLia.Resources {
             }
         }
         
+        internal static string configuration_user_change_password_PASSWORDS_NOT_MATCH_ERROR {
+            get {
+                return ResourceManager.GetString("configuration_user_change_password_PASSWORDS_NOT_MATCH_ERROR", resourceCulture);
+            }
+        }
+        
         internal static string Configuration_User_ChangePassword {
             get {
                 return ResourceManager.GetString("Configuration_User_ChangePassword", resourceCulture);
@@ -621,6 +753,66 @@ namespace elneLia.Resources {
         internal static string DownloadDocumentTitle {
             get {
                 return ResourceManager.GetString("DownloadDocumentTitle", resourceCulture);
+            }
+        }
+        
+        internal static string ElementType_Filter_Archive {
+            get {
+                return ResourceManager.GetString("ElementType_Filter_Archive", resourceCulture);
+            }
+        }
+        
+        internal static string ElementType_Filter_Collaborative {
+            get {
+                return ResourceManager.GetString("ElementType_Filter_Collaborative", resourceCulture);
+            }
+        }
+        
+        internal static string ElementType_Filter_Favorite {
+            get {
+                return ResourceManager.GetString("ElementType_Filter_Favorite", resourceCulture);
+            }
+        }
+        
+        internal static string ElementType_Filter_FavoritesAndHistory {
+            get {
+                return ResourceManager.GetString("ElementType_Filter_FavoritesAndHistory", resourceCulture);
+            }
+        }
+        
+        internal static string ElementType_Filter_Final {
+            get {
+                return ResourceManager.GetString("ElementType_Filter_Final", resourceCulture);
+            }
+        }
+        
+        internal static string ElementType_Filter_Microbiology {
+            get {
+                return ResourceManager.GetString("ElementType_Filter_Microbiology", resourceCulture);
+            }
+        }
+        
+        internal static string ElementType_Filter_Partial {
+            get {
+                return ResourceManager.GetString("ElementType_Filter_Partial", resourceCulture);
+            }
+        }
+        
+        internal static string ElementType_Filter_Preliminary {
+            get {
+                return ResourceManager.GetString("ElementType_Filter_Preliminary", resourceCulture);
+            }
+        }
+        
+        internal static string ElementType_Filter_Specialist {
+            get {
+                return ResourceManager.GetString("ElementType_Filter_Specialist", resourceCulture);
+            }
+        }
+        
+        internal static string ElementType_Filter_Subsequent {
+            get {
+                return ResourceManager.GetString("ElementType_Filter_Subsequent", resourceCulture);
             }
         }
         
@@ -744,9 +936,51 @@ namespace elneLia.Resources {
             }
         }
         
+        internal static string fingerprint_LOGIN {
+            get {
+                return ResourceManager.GetString("fingerprint_LOGIN", resourceCulture);
+            }
+        }
+        
         internal static string Firstname {
             get {
                 return ResourceManager.GetString("Firstname", resourceCulture);
+            }
+        }
+        
+        internal static string ForAll_Filter {
+            get {
+                return ResourceManager.GetString("ForAll_Filter", resourceCulture);
+            }
+        }
+        
+        internal static string ForAll_FromDate {
+            get {
+                return ResourceManager.GetString("ForAll_FromDate", resourceCulture);
+            }
+        }
+        
+        internal static string ForAll_Ok {
+            get {
+                return ResourceManager.GetString("ForAll_Ok", resourceCulture);
+            }
+        }
+        
+        internal static string ForAll_ResultSplit_ResultByTypeFilter {
+            get {
+                return ResourceManager.GetString("ForAll_ResultSplit_ResultByTypeFilter", resourceCulture);
+            }
+        }
+        
+        internal static string ForAll_Save {
+            get {
+                return ResourceManager.GetString("ForAll_Save", resourceCulture);
+            }
+        }
+        
+        internal static string ForAll_ToDate {
+            get {
+                return ResourceManager.GetString("ForAll_ToDate", resourceCulture);
             }
         }
         
@@ -984,6 +1218,12 @@ namespace elneLia.Resources {
             }
         }
         
+        internal static string LoadingAdditionalInfo {
+            get {
+                return ResourceManager.GetString("LoadingAdditionalInfo", resourceCulture);
+            }
+        }
+        
         internal static string LoadingCumulativeResult {
             get {
                 return ResourceManager.GetString("LoadingCumulativeResult", resourceCulture);
@@ -1020,6 +1260,12 @@ namespace elneLia.Resources {
             }
         }
         
+        internal static string LoadingParameter {
+            get {
+                return ResourceManager.GetString("LoadingParameter", resourceCulture);
+            }
+        }
+        
         internal static string LoadingPatient {
             get {
                 return ResourceManager.GetString("LoadingPatient", resourceCulture);
@@ -1038,9 +1284,33 @@ namespace elneLia.Resources {
             }
         }
         
+        internal static string login_EMPTY_FIELDS {
+            get {
+                return ResourceManager.GetString("login_EMPTY_FIELDS", resourceCulture);
+            }
+        }
+        
+        internal static string login_INVALID_CREDENTIALS {
+            get {
+                return ResourceManager.GetString("login_INVALID_CREDENTIALS", resourceCulture);
+            }
+        }
+        
+        internal static string login_INVALID_DEVICE {
+            get {
+                return ResourceManager.GetString("login_INVALID_DEVICE", resourceCulture);
+            }
+        }
+        
         internal static string Login_InvalidDevice {
             get {
                 return ResourceManager.GetString("Login_InvalidDevice", resourceCulture);
+            }
+        }
+        
+        internal static string login_PASSWORD_EXPIRED {
+            get {
+                return ResourceManager.GetString("login_PASSWORD_EXPIRED", resourceCulture);
             }
         }
         
@@ -1050,9 +1320,21 @@ namespace elneLia.Resources {
             }
         }
         
+        internal static string login_UNKNOWN_ERROR {
+            get {
+                return ResourceManager.GetString("login_UNKNOWN_ERROR", resourceCulture);
+            }
+        }
+        
         internal static string Login_UnknownError {
             get {
                 return ResourceManager.GetString("Login_UnknownError", resourceCulture);
+            }
+        }
+        
+        internal static string logout_INVALID_TOKEN {
+            get {
+                return ResourceManager.GetString("logout_INVALID_TOKEN", resourceCulture);
             }
         }
         
@@ -1089,6 +1371,12 @@ namespace elneLia.Resources {
         internal static string MarkAsRead {
             get {
                 return ResourceManager.GetString("MarkAsRead", resourceCulture);
+            }
+        }
+        
+        internal static string MarkedResultsFilter {
+            get {
+                return ResourceManager.GetString("MarkedResultsFilter", resourceCulture);
             }
         }
         
@@ -1161,6 +1449,12 @@ namespace elneLia.Resources {
         internal static string NewPassword {
             get {
                 return ResourceManager.GetString("NewPassword", resourceCulture);
+            }
+        }
+        
+        internal static string NewResultsFilter {
+            get {
+                return ResourceManager.GetString("NewResultsFilter", resourceCulture);
             }
         }
         
@@ -1290,6 +1584,12 @@ namespace elneLia.Resources {
             }
         }
         
+        internal static string PathoResultFilter {
+            get {
+                return ResourceManager.GetString("PathoResultFilter", resourceCulture);
+            }
+        }
+        
         internal static string Patient {
             get {
                 return ResourceManager.GetString("Patient", resourceCulture);
@@ -1335,6 +1635,18 @@ namespace elneLia.Resources {
         internal static string Patient_ShowResults {
             get {
                 return ResourceManager.GetString("Patient_ShowResults", resourceCulture);
+            }
+        }
+        
+        internal static string PatientId_Caption {
+            get {
+                return ResourceManager.GetString("PatientId_Caption", resourceCulture);
+            }
+        }
+        
+        internal static string PatientName_Caption {
+            get {
+                return ResourceManager.GetString("PatientName_Caption", resourceCulture);
             }
         }
         
@@ -1488,6 +1800,18 @@ namespace elneLia.Resources {
             }
         }
         
+        internal static string register_SUCCESS {
+            get {
+                return ResourceManager.GetString("register_SUCCESS", resourceCulture);
+            }
+        }
+        
+        internal static string registration_ACCEPT_DISCLAIMER {
+            get {
+                return ResourceManager.GetString("registration_ACCEPT_DISCLAIMER", resourceCulture);
+            }
+        }
+        
         internal static string RenewPassword_Button {
             get {
                 return ResourceManager.GetString("RenewPassword_Button", resourceCulture);
@@ -1563,6 +1887,12 @@ namespace elneLia.Resources {
         internal static string ResetPassword_NewPasswordWasSent {
             get {
                 return ResourceManager.GetString("ResetPassword_NewPasswordWasSent", resourceCulture);
+            }
+        }
+        
+        internal static string resetPassword_success {
+            get {
+                return ResourceManager.GetString("resetPassword_success", resourceCulture);
             }
         }
         
@@ -1728,6 +2058,12 @@ namespace elneLia.Resources {
             }
         }
         
+        internal static string result_RESULT_IS_BEING_ARCHIVED {
+            get {
+                return ResourceManager.GetString("result_RESULT_IS_BEING_ARCHIVED", resourceCulture);
+            }
+        }
+        
         internal static string Result_Specification_Searchplaceholder {
             get {
                 return ResourceManager.GetString("Result_Specification_Searchplaceholder", resourceCulture);
@@ -1758,6 +2094,12 @@ namespace elneLia.Resources {
             }
         }
         
+        internal static string result_type_CONSULTANT {
+            get {
+                return ResourceManager.GetString("result_type_CONSULTANT", resourceCulture);
+            }
+        }
+        
         internal static string Result_Type_End {
             get {
                 return ResourceManager.GetString("Result_Type_End", resourceCulture);
@@ -1776,6 +2118,12 @@ namespace elneLia.Resources {
             }
         }
         
+        internal static string result_type_MICROBIOLOGY {
+            get {
+                return ResourceManager.GetString("result_type_MICROBIOLOGY", resourceCulture);
+            }
+        }
+        
         internal static string Result_Type_Part {
             get {
                 return ResourceManager.GetString("Result_Type_Part", resourceCulture);
@@ -1791,6 +2139,12 @@ namespace elneLia.Resources {
         internal static string Result_Type_Unknown {
             get {
                 return ResourceManager.GetString("Result_Type_Unknown", resourceCulture);
+            }
+        }
+        
+        internal static string result_type_UNKNOWN {
+            get {
+                return ResourceManager.GetString("result_type_UNKNOWN", resourceCulture);
             }
         }
         
@@ -1902,6 +2256,12 @@ namespace elneLia.Resources {
             }
         }
         
+        internal static string results_SCAN {
+            get {
+                return ResourceManager.GetString("results_SCAN", resourceCulture);
+            }
+        }
+        
         internal static string Results_Today {
             get {
                 return ResourceManager.GetString("Results_Today", resourceCulture);
@@ -1941,6 +2301,42 @@ namespace elneLia.Resources {
         internal static string ResultStatus {
             get {
                 return ResourceManager.GetString("ResultStatus", resourceCulture);
+            }
+        }
+        
+        internal static string ResultType_FinalAndArchive {
+            get {
+                return ResourceManager.GetString("ResultType_FinalAndArchive", resourceCulture);
+            }
+        }
+        
+        internal static string ResultType_PreliminaryAndSubsequent {
+            get {
+                return ResourceManager.GetString("ResultType_PreliminaryAndSubsequent", resourceCulture);
+            }
+        }
+        
+        internal static string ResultType_Search {
+            get {
+                return ResourceManager.GetString("ResultType_Search", resourceCulture);
+            }
+        }
+        
+        internal static string ResultType_Sender {
+            get {
+                return ResourceManager.GetString("ResultType_Sender", resourceCulture);
+            }
+        }
+        
+        internal static string ResultType_SpecialistAndCollaborative {
+            get {
+                return ResourceManager.GetString("ResultType_SpecialistAndCollaborative", resourceCulture);
+            }
+        }
+        
+        internal static string save {
+            get {
+                return ResourceManager.GetString("save", resourceCulture);
             }
         }
         
@@ -1989,6 +2385,18 @@ namespace elneLia.Resources {
         internal static string Sender {
             get {
                 return ResourceManager.GetString("Sender", resourceCulture);
+            }
+        }
+        
+        internal static string setBiometricAuthenticationError {
+            get {
+                return ResourceManager.GetString("setBiometricAuthenticationError", resourceCulture);
+            }
+        }
+        
+        internal static string setBiometricAuthenticationSuccess {
+            get {
+                return ResourceManager.GetString("setBiometricAuthenticationSuccess", resourceCulture);
             }
         }
         
@@ -2073,6 +2481,18 @@ namespace elneLia.Resources {
         internal static string UnknownError {
             get {
                 return ResourceManager.GetString("UnknownError", resourceCulture);
+            }
+        }
+        
+        internal static string UrgentResultFilter {
+            get {
+                return ResourceManager.GetString("UrgentResultFilter", resourceCulture);
+            }
+        }
+        
+        internal static string uri_open_FAILED {
+            get {
+                return ResourceManager.GetString("uri_open_FAILED", resourceCulture);
             }
         }
         

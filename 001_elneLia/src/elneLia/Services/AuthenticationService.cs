@@ -1,6 +1,6 @@
 using elneLia.Exceptions;
-using elneLia.Rest;
 using elneLia.Services.Core;
+using fenlaNex.Web.Api.V3;
 using Microsoft.Rest;
 using Plugin.DeviceInfo;
 using System;

@@ -1,11 +1,9 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using elneLia.Components.Constants;
 using elneLia.Helpers;
 using elneLia.Resources;
 using elneLia.Services.Core;
-using elneLia.Services.Extensions;
 using elneLia.Views.Results.Components;
 using fenlaNex.Web.Api.V3.Models;
 

@@ -1,4 +1,3 @@
-using elneLia.Rest;
 using System;
 using System.Collections.Generic;
 

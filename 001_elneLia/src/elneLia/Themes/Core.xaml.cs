@@ -3,6 +3,7 @@ using Xamarin.Forms.Xaml;
 
 namespace elneLia.Themes
 {
+    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class Core : ResourceDictionary
     {
         public Core()

@@ -1,6 +1,5 @@
 using System;
 using elneLia.Resources;
-using mvvm = elneLia.ViewModel;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 
@@ -116,7 +115,7 @@ namespace elneLia.Utils
         public static readonly Color BackgroundColor = GetColor("BackgroundColor");
 
         /// <summary>
-        /// Gets the background color to be used by <see cref="mvvm.SelectableFrame"/>, when the grid entry has been selected.
+        /// Gets the background color to be used by SelectableFrame, when the grid entry has been selected.
         /// </summary>
         public static readonly Color SelectedListEntryBackgroundColor = GetColor("SelectedListEntryBackgroundColor");
 

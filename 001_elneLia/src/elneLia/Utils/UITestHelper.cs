@@ -1,5 +1,4 @@
 using System;
-using elneLia.ViewModel;
 using Rg.Plugins.Popup.Services;
 using Xamarin.Forms;
 

@@ -59,13 +59,13 @@ namespace elneLia.ViewModels
         {
             var oldValue = _value;
             // Change handlers and validation run only when the value actually differs.
-            if (SetProperty(ref _value, newValue, nameof(Value)))
+            if (SetProperty(ref _value, newValue, propertyName: nameof(Value)))
             {
                 OnValueChanged(oldValue, _value);
 
                 // ValidationScenario.None, used by trimming, updates the value without validating
                 // it.
-                if (scenario.Trigger != ValidationTrigger.None)
+                if (scenario.Trigger != ValidationTriggerType.None)
                 {
                     _form?.ValidateFormProperty(Name, scenario);
                 }

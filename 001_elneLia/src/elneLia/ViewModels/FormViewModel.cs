@@ -172,7 +172,7 @@ namespace elneLia.ViewModels
             Validator.ValidateProperty(propertyName, scenario);
             if (scenario.Trigger != Validation.ValidationTriggerType.IntermediateChange)
             {
-                string[] targetPropertyNames = GetTargetPropertiesOfSourceProperty(propertyName);
+                string[] targetPropertyNames = GetTargetPropertiesOfSourceProperty(propertyName).ToArray();
                 foreach (string targetPropertyName in targetPropertyNames)
                 {
                     Validator.ValidateProperty(targetPropertyName, scenario);

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using fenlaNex.Web.Api.V3.Models;
-using elneLia.Exceptions.Http;
 using elneLia.Helpers;
 using elneLia.Models.Result;
 using elneLia.Resources;

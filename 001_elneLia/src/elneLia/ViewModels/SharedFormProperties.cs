@@ -31,7 +31,7 @@ namespace elneLia.ViewModels
 		/// Registers the current, new and repeated password fields and their cross-field rules on
 		/// the given form.
 		/// </summary>
-		public static void ConfigurePasswordChangeProperties<TForm>(IAuthPasswordChangeViewModel<TForm> form)
+		public static void ConfigurePasswordChangeProperties<TForm>(this IAuthPasswordChangeViewModel<TForm> form)
 			where TForm : FormViewModel<TForm>, 
 			              IAuthPasswordChangeViewModel<TForm>
 		{

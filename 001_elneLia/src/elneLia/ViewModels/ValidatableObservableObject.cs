@@ -87,7 +87,7 @@ namespace elneLia.ViewModels
 
             public IEnumerable<ValidationError> GetErrors() => _errors?.Values.SelectMany(errors => errors) ?? Array.Empty<ValidationError>();
 
-            public IReadOnlyList<ValidationError> GetPropertyErrors(string propertyName) => GetPropertyErrorsCore(propertyName) ?? Array.Empty<ValidationError>();
+            public IReadOnlyList<ValidationError> GetPropertyErrors(string propertyName) => (IReadOnlyList<ValidationError>)GetPropertyErrorsCore(propertyName) ?? Array.Empty<ValidationError>();
 
             PropertyErrorList GetPropertyErrorsCore(string propertyName, bool createIfMissing = false)
             {

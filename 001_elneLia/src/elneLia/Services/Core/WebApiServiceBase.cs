@@ -108,7 +108,7 @@ namespace elneLia.Services.Core
                 // Logout is awaited before navigating, so the login page opens signed out, and
                 // resetNavigation clears the page stack. The exception is still rethrown so the
                 // caller's operation ends.
-                NavigationUtils.NavigateToLoginPage(resetNavigation: true, errormessage: null);
+                NavigationUtils.NavigateToLoginPage(errorMessage: null);
                 throw;
             }
         }

@@ -3,7 +3,6 @@ using System.Reflection;
 using elneLia.ViewModels.Validation;
 using elneLia.ViewModels.Validation.Extension;
 using elneLia.ViewModels.Validation.Internals;
-using elneLia.ViewModels.Validation.Internals.BuiltInRules;
 
 namespace elneLia.ViewModels.Validation
 {

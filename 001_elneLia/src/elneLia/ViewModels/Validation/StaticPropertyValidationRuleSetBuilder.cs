@@ -2,7 +2,6 @@ using System;
 using elneLia.ViewModels.Validation;
 using elneLia.ViewModels.Validation.Extension;
 using elneLia.ViewModels.Validation.Internals;
-using elneLia.ViewModels.Validation.Internals.BuiltInRules;
 
 namespace elneLia.ViewModels.Validation
 {

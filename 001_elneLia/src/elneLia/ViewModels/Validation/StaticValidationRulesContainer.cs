@@ -2,7 +2,6 @@ using System.Reflection;
 using elneLia.ViewModels.Validation;
 using elneLia.ViewModels.Validation.Extension;
 using elneLia.ViewModels.Validation.Internals;
-using elneLia.ViewModels.Validation.Internals.BuiltInRules;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;

@@ -1,6 +1,4 @@
 using elneLia.Models;
-using elneLia.Models.User;
-using elneLia.Models.User.Specialty;
 using elneLia.Services;
 using elneLia.Utils;
 using Xamarin.Forms;using System.Windows.Input;

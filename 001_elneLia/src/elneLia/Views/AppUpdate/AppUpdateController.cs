@@ -6,7 +6,7 @@ using elneLia.Helpers;
 using elneLia.Resources;
 using elneLia.Services;
 using elneLia.Services.Core;
-using elneLia.Services.Core.MobileAppServiceCore;
+using static elneLia.Services.Core.MobileAppServiceCore;
 using elneLia.Utils;
 using Xamarin.Essentials;
 
@@ -59,7 +59,7 @@ namespace elneLia.Views.AppUpdate
             {
                 // No information and UpdateType.None both skip the dialog.
                 case null:
-                case UpdateType.None:
+                case AppUpdateType.None:
                     return;
             }
 

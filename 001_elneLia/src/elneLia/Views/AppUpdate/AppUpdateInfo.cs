@@ -1,12 +1,10 @@
 using System;
-using fenlaNex.Web.Api.V3.Endpoints;
 using fenlaNex.Web.Api.V3.Models;
-using elneLia.Core.Types;
 using elneLia.Helpers;
 using elneLia.Resources;
 using elneLia.Services;
 using elneLia.Services.Core;
-using elneLia.Services.Core.MobileAppServiceCore;
+using static elneLia.Services.Core.MobileAppServiceCore;
 using elneLia.Utils;
 using Rg.Plugins.Popup.Services;
 using Xamarin.Essentials;
@@ -17,7 +15,7 @@ namespace elneLia.Views.AppUpdate
     /// Update type with the current version and an optional minimum version, which may be null.
     /// </summary>
     public record AppUpdateInfo(
-        UpdateType Type,
+        AppUpdateType Type,
         string CurrentVersion,
         string? MinimumVersion);
 }

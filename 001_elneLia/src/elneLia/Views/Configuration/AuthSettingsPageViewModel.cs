@@ -128,7 +128,7 @@ namespace elneLia.Views.Configuration
                 o
                 .Validate(async () =>
                 {
-                    if (!ValidateGroup() ||
+                    if (!Validate() ||
                         !NewPasswordPolicyValidator.IsValid)
                     {
                         await OnValidationFailedOnFormSubmit();

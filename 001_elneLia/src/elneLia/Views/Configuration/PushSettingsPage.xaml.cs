@@ -1,7 +1,6 @@
 using System.Diagnostics.CodeAnalysis;
 using elneLia.Components;
 using elneLia.Resources;
-using elneLia.ViewModels.Configuration;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

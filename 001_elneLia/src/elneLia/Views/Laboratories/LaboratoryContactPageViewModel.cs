@@ -2,16 +2,13 @@ using elneLia.Components;
 using elneLia.Resources;
 using elneLia.Services;
 using elneLia.Utils;
-using elneLia.Views.Laboratory;
 using elneLia.ViewModels;
 using elneLia.ViewModels.UIItems;
-using elneLia.Services.Cache;
 
 using Xamarin.Forms;
 using Xamarin.Essentials;
 
 using fenlaNex.Web.Api.V3.Models;
-using fenlaNex.Web.Api.V3.APIs;
 using Microsoft.Rest;
 
 namespace elneLia.Views.Laboratories

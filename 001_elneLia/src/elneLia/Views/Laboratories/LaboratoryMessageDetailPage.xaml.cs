@@ -7,6 +7,7 @@ using Xamarin.Forms.Xaml;
 namespace elneLia.Views.Laboratories
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
+    [System.Diagnostics.CodeAnalysis.SuppressMessage("Build", "XC0022:Invalid {Binding}", Justification = "<Pending>")]
 	public partial class LaboratoryMessageDetailPage : AppContentPage
 	{
 		private readonly LaboratoryMessageDetailViewModel _vm;

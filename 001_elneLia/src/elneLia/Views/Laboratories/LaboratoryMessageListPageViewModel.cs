@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using fenlaNex.Web.Api.V3.Models;
 using elneLia.Components;
-using elneLia.Effects.EmptyState;
 using elneLia.Resources;
 using elneLia.Services;
 using elneLia.Services.Core;
@@ -74,7 +73,7 @@ namespace elneLia.Views.Laboratories
         {
             // Both context values stay null unless SetLaboratoryResultContext was called, in which
             // case the new message carries the result and sender.
-            var nextPage = new LaboratoryMessagePage(_laboratory, contextResultId : _contextResultId, contextLabSenderId : _contextLabSenderId );
+            var nextPage = new LaboratoryMessagePage(_laboratory, resultId : _contextResultId, labSenderId : _contextLabSenderId );
             await _navigation.PushAsync(nextPage);
         }
 

@@ -6,7 +6,6 @@ using elneLia.Components;
 using elneLia.Resources;
 using elneLia.Services;
 using elneLia.Utils;
-using elneLia.Views.LaboratoryInfos;
 using Microsoft.Rest;
 using Rg.Plugins.Popup.Contracts;
 using Rg.Plugins.Popup.Services;

@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using fenlaNex.Web.Api.V3.Models;
 using elneLia.Resources;
 using elneLia.Utils;
-using elneLia.Views.Request;
 using Microsoft.Rest.TransientFaultHandling;
 using Xamarin.CommunityToolkit.ObjectModel;
 using Xamarin.Forms;

@@ -91,13 +91,13 @@ namespace elneLia.Views.Laboratories
             return PerformListLoading(GroupedRequests, isInitialLoad, async () =>
             {
                 await _operationManager.PerformWithData(
-                    operation: op => _requestService.GetRequestListAsync(new RequestServiceCore.GetListArgs(Laboratory.Id, op.CancellationToken)
+                    op => _requestService.GetRequestListAsync(new RequestServiceCore.GetListArgs(Laboratory.Id, op.CancellationToken)
                     {
                         SearchString = SearchText,
                         CurrentPage = 0,
                         ItemsPerPage = GroupedRequests.PageSize
                     }),
-                    onSuccess: op =>
+                    op =>
                     {
                         GroupedRequests.SetFirstPage(SortList(op.Data).ToList());
                         // An empty result for a search is announced with a delay, so the "nothing

@@ -22,6 +22,32 @@ namespace elneLia.Views.Login
         public IReadOnlyList<PinEntry> PinEntries => _pinEntries;
         public Func<Task> Completed { get; set; }
 
+        /// <summary>
+        /// Takes the boxes of the PIN in their order and handles their typing, pasting and
+        /// backspace; completing the last box raises Completed.
+        /// </summary>
+        public void SetPinEntries(PinEntry[] pinEntries)
+        {
+            foreach (var pinEntry in _pinEntries)
+            {
+                pinEntry.TextChanged -= OnPinEntryTextChanged;
+                pinEntry.BackspacePressed -= OnPinEntryBackspacePressed;
+                pinEntry.Completed -= OnLastPinEntryCompletedHandler;
+            }
+
+            _pinEntries.Clear();
+            _pinEntries.AddRange(pinEntries);
+
+            foreach (var pinEntry in _pinEntries)
+            {
+                pinEntry.TextChanged += OnPinEntryTextChanged;
+                pinEntry.BackspacePressed += OnPinEntryBackspacePressed;
+            }
+
+            if (HasPinEntries)
+                _pinEntries.Last().Completed += OnLastPinEntryCompletedHandler;
+        }
+
         private async void OnLastPinEntryCompletedHandler(object sender, EventArgs e)
         {
             await OnLastPinEntryCompleted();

@@ -4,6 +4,7 @@ using elneLia.Components;
 using elneLia.Helpers;
 using elneLia.Resources;
 using elneLia.Utils;
+using NotificationUtils = elneLia.Utils.NotificationUtils;
 using elneLia.ViewModels;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

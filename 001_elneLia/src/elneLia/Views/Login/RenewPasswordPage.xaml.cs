@@ -3,7 +3,7 @@ using elneLia.Components;
 using elneLia.Helpers;
 using elneLia.Resources;
 using elneLia.Utils;
-using elneLia.Validators;
+using NotificationUtils = elneLia.Utils.NotificationUtils;
 using elneLia.ViewModels;
 using Microsoft.Rest.TransientFaultHandling;
 using Xamarin.CommunityToolkit.UI.Views.Options;

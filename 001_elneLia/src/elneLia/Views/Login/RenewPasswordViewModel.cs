@@ -77,7 +77,7 @@ namespace elneLia.Views.Login
                 {
                     // Submitting fails if any field is invalid or the password policy is unmet,
                     // even when the fields themselves pass.
-                    if (!ValidateGroup() || !NewPasswordPolicyValidator.IsValid)
+                    if (!Validate() || !NewPasswordPolicyValidator.IsValid)
                     {
                         await OnValidationFailedOnFormSubmit();
                         return false;

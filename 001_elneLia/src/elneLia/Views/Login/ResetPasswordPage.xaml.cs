@@ -1,6 +1,7 @@
 using elneLia.Components;
 using elneLia.Helpers;
 using elneLia.Utils;
+using NotificationUtils = elneLia.Utils.NotificationUtils;
 using elneLia.Resources;
 using System;
 using System.Threading.Tasks;

@@ -7,6 +7,8 @@ using Xamarin.Forms;
 using Xamarin.Forms.PlatformConfiguration;
 using Xamarin.Forms.PlatformConfiguration.iOSSpecific;
 using Xamarin.Forms.Xaml;
+using Application = Xamarin.Forms.Application;
+using ScrollView = Xamarin.Forms.ScrollView;
 
 namespace elneLia.Views.Main
 {

@@ -4,6 +4,7 @@ using System.Linq;
 using elneLia.Components;
 using elneLia.ViewModels.Core;
 using Xamarin.Forms;
+using PropertyChangingEventArgs = Xamarin.Forms.PropertyChangingEventArgs;
 
 namespace elneLia.Views.Main
 {

@@ -2,13 +2,11 @@ using System.Runtime.CompilerServices;
 
 using Xamarin.Forms;
 
-using elneLia.Abstractions;
 using elneLia.Models;
 using elneLia.Services;
 using elneLia.Services.Core;
 using elneLia.ViewModels;
 using elneLia.Helpers;
-using elneLia.Nsi;
 using elneLia.Views.Core;
 
 namespace elneLia.Views.PrivacyPolicy

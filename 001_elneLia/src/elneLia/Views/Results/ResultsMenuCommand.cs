@@ -57,7 +57,7 @@ namespace elneLia.Views.Results {
             // TargetOptions may not be ResultListPageOptions, and then null is passed.
             Page page = new ResultListPage(
                 factoryContext.MasterDetailContext,
-                resultListViewKind: resultListViewKind,
+                viewKind: resultListViewKind,
                 factoryContext.NavigationRequest.TargetOptions as ResultListPageOptions
             );
 

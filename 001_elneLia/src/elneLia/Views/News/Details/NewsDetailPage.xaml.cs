@@ -8,7 +8,6 @@ using elneLia.Components;
 
 namespace elneLia.Views.News.Details
 {
-    [XamlFilePath("Views\\News\\NewsDetail\\NewsDetailPage.xaml")]
     public partial class NewsDetailsPage : AppContentPage
     {
         readonly NewsDetailsPageViewModel _vm;

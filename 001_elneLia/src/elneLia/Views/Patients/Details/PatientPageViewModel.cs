@@ -74,11 +74,11 @@ namespace elneLia.Views.Patients.Details
             // page after the results page has been requested.
             CancelOperations();
 
-            // createNew asks for a fresh results page filtered to this patient, showing all result
+            // isNested pushes a results page filtered to this patient, showing all result
             // kinds.
             await PerformNavigation(() => DependencyService.Get<Components.Services.IAppShellService>().RequestPage(
                 new Components.Services.ResultListPageRequest(
-                    createNew: true,
+                    isNested: true,
                     new Views.Results.ResultListPageOptions { ViewKind = Results.Overview.ResultListViewKind.All, Patient = Patient })));
         }
 
@@ -131,16 +131,20 @@ namespace elneLia.Views.Patients.Details
             UI
                 .Property(FontIcon.VenusMars, AppResources.Patient_Gender)
                     .SetAutomationId("PatientPage_Gender")
-                    .Line(patient.Gender.ToDisplayText(), patient.Gender)
+                    .Line(patient.Gender.ToDisplayText(), patient.Gender);
+            UI
                 .Property(FontIcon.BirthdayCake, AppResources.Patient_Birthdate)
                     .SetAutomationId("PatientPage_DateOfBirth")
-                    .Line(patient.DisplayDateOfBirthAndAge)
+                    .Line(patient.DisplayDateOfBirthAndAge);
+            UI
                 .Property(FontIcon.Phone, AppResources.Phone)
                     .SetAutomationId("PatientPage_Phone")
-                    .Line(patient.PhoneNumber)
+                    .Line(patient.PhoneNumber);
+            UI
                 .Property(FontIcon.At, AppResources.Email)
                     .SetAutomationId("PatientPage_Email")
-                    .Line(patient.Email)
+                    .Line(patient.Email);
+            UI
                 .Property(FontIcon.Address, AppResources.Address)
                     .SetAutomationId("PatientPage_Address")
                     .Line(patient.StreetAndNumber)
@@ -159,7 +163,8 @@ namespace elneLia.Views.Patients.Details
             UI
                 .Property(FontIcon.HospitalUser, AppResources.Patient_IsHzv)
                     .SetAutomationId("PatientPage_IsHzvPatient")
-                    .Line(patient.IsHzvPatient)
+                    .Line(patient.IsHzvPatient);
+            UI
                 .Property(FontIcon.IdCard, AppResources.InsurantIdent)
                     .SetAutomationId("PatientPage_InsurantIdent")
                     .Line(patient.InsurantIdent);

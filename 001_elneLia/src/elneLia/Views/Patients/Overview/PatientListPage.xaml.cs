@@ -1,7 +1,6 @@
 #nullable enable
 using System;
 using elneLia.Components;
-using elneLia.Controllers;
 using elneLia.Utils;
 using elneLia.Views.Core;
 using Xamarin.CommunityToolkit.Extensions;

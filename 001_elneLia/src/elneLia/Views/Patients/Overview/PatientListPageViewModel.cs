@@ -1,10 +1,7 @@
 using System;
 using System.Linq;
 using System.Threading.Tasks;
-using fenlaNex.Web.Api.V3.Client;
 using fenlaNex.Web.Api.V3.Models;
-using fenlaNex.Web.Api.V3.Requests.Patient;
-using fenlaNex.Web.Api.V3.Responses.Patient;
 using elneLia.Services;
 using elneLia.Services.Core;
 using elneLia.Utils;
@@ -114,8 +111,8 @@ namespace elneLia.Views.Patients.Overview
             await _masterDetailContext.ShowEmptyDetailPage();
 
             await this.LoadListFirstPage(new LoadFirstPageOptions(GroupedPatients, _pagingOperationManager, isTextSearch),
-                requestFn: (op) => _patientService.GetPatientListAsync(GetQuery(GroupedPatients.GetFirstPageRange(), op.CancellationToken)),
-                updateSetupFn: (op) =>
+                loadOperation: (op) => _patientService.GetPatientListAsync(GetQuery(GroupedPatients.GetFirstPageRange(), op.CancellationToken)),
+                (op) =>
                 {
                     GroupedPatients.SetFirstPage(op.Data);
                     if (GroupedPatients.IsEmpty)
@@ -136,8 +133,8 @@ namespace elneLia.Views.Patients.Overview
         internal async Task LoadPatientListPageRange(ListViewPageRange pageRange)
         {
             await this.LoadListPageRange(new LoadPageRangeOptions(GroupedPatients, pageRange, _pagingOperationManager),
-                requestFn: (op, currentPageRange) => _patientService.GetPatientListAsync(GetQuery(currentPageRange, op.CancellationToken)),
-                updateSetupRangeFn: (op, currentPageRange) => GroupedPatients.SetPageRange(currentPageRange, op.Data));
+                loadOperation: (op, currentPageRange) => _patientService.GetPatientListAsync(GetQuery(currentPageRange, op.CancellationToken)),
+                (op, currentPageRange) => GroupedPatients.SetPageRange(currentPageRange, op.Data));
         }
 
         /// <summary>

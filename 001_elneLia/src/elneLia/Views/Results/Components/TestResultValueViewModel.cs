@@ -28,7 +28,7 @@ namespace elneLia.Views.Results.Components
             this.Unit = unit?.CollapseWhiteSpace();
             // The level goes through its name and PathoTypeConverter, so it may come out as a
             // different ResultPathoType than the one passed in.
-            this.PathoLevel = pathoLevel.ToString().PathoTypeConverter();
+            this.PathoLevel = PathoTypeHelper.PathoTypeConverter(pathoLevel.ToString());
             // IsPathological is fixed at construction: true for every level except Normal.
             this.IsPathological = this.PathoLevel != ResultPathoType.Normal;
             this.NormalRangeText = normalRangeText?.CollapseWhiteSpace();

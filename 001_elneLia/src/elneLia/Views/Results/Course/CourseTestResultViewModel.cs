@@ -4,8 +4,6 @@ using elneLia.Helpers;
 using elneLia.ViewModels;
 using elneLia.Views.Results.Cumulative;
 using elneLia.Views.Results.Cumulative.Components;
-using elneLia.Views.Results.Cumulative.Components.Plots;
-using elneLia.Views.Results.Cumulative.Components.Table;
 using Microcharts;
 using Plugin.DeviceInfo;
 using Xamarin.Forms;

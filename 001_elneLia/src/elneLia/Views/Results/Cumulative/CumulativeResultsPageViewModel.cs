@@ -9,7 +9,6 @@ using elneLia.Helpers;
 using elneLia.Resources;
 using elneLia.Services;
 using elneLia.Services.Core;
-using elneLia.Services.Results;
 using elneLia.Utils;
 using elneLia.ViewModels;
 using elneLia.Views.Results.Cumulative.Components;

@@ -19,6 +19,7 @@ using elneLia.Views.Results.Details.Components;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using NotificationUtils = elneLia.Utils.NotificationUtils;
+using DtoMapper = elneLia.Views.Results.Details.Components.DtoMapper;
 
 namespace elneLia.Views.Results.Details
 {
@@ -263,7 +264,7 @@ namespace elneLia.Views.Results.Details
                     actions.Add(ResultActionId.NavigateToLabMessage);
                 }
                 ResultActions.EnableActions(actions.ToArray());
-                ResultActions.Update(Result.IsArchived, Result);
+                ResultActions.Update(Result.IsArchived, new IResultInfo[] { Result });
             },
             () =>
             {
@@ -393,7 +394,7 @@ namespace elneLia.Views.Results.Details
                     // context and its list see the change.
                     _context.CurrentResultInfo.IsFavorite = IsFavorite;
                     Result.IsFavorite = IsFavorite;
-                    ResultActions.Update(Result.IsArchived, Result);
+                    ResultActions.Update(Result.IsArchived, new IResultInfo[] { Result });
                 },
             });
         }

@@ -7,6 +7,7 @@ using elneLia.Resources;
 using elneLia.Services;
 using elneLia.Services.Core;
 using elneLia.Utils;
+using NotificationUtils = elneLia.Utils.NotificationUtils;
 using elneLia.ViewModels;
 using elneLia.Views.Core;
 using elneLia.Views.Patients.Overview;

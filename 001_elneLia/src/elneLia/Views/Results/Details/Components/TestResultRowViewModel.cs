@@ -18,7 +18,7 @@ namespace elneLia.Views.Results.Details.Components
             ReferenceRangeDisplay = TestResult.BuildReferenceRangeWithUnitDisplay();
             IsReferenceRangeVisible = !string.IsNullOrWhiteSpace(ReferenceRangeDisplay);
 
-            IsPathoIconVisible = TestResult.PathoLevel != Data.PathologicalLevel.Normal;
+            IsPathoIconVisible = TestResult.PathoLevel.ToLevel() != Data.PathologicalLevel.Normal;
             PathoIcon = TestResult.GetPathoIcon();
             PathoIconUnicode = TestResult.GetPathoIndicatorIconUnicode();
             PathoIconColor = TestResult.GetPathoIndicatorBackgroundColor();

@@ -62,7 +62,7 @@ namespace elneLia.Views.Results.Overview.Components
                     // Only runs when the count actually changes, so the display string stays in
                     // step with EntryCount. Setting EntryCountDisplay directly is overwritten on
                     // the next real count change.
-                    EntryCountDisplay = EntryCount.ToKiloFormat();
+                    EntryCountDisplay = NumericKiloFormatExtensions.ToKiloFormat(EntryCount);
                 }
             }
         }

@@ -1,11 +1,12 @@
 using Xamarin.Forms;
-using Xamarin.Forms.Xaml;
 
 namespace elneLia.Views.Results.Overview.Components
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ResultTypeFilterPopupPage : elneLia.Components.AppPopupPage
     {
+        private Switch sw_Favorite, sw_Final, sw_Partial, sw_Preliminary, sw_Subsequent, sw_Archive, sw_Specialist, sw_Collaborative, sw_Microbiology;
+        private elneLia.Components.AppPicker picker_sender;
+
         /// <summary>
         /// Binding paths resolve against the BindingContext. The from-date's maximum follows
         /// ToDate.Value, so the start date can never be picked after the end date.
@@ -15,7 +16,7 @@ namespace elneLia.Views.Results.Overview.Components
             var closeButton = new Button { Text = "Close", HorizontalOptions = LayoutOptions.End };
             closeButton.SetBinding(Button.CommandProperty, "CloseCommand");
 
-            var customFilters = new CollectionView();
+            var customFilters = new CollectionView { ItemTemplate = new DataTemplate(new it { parentValues = new object[] { this } }.LoadDataTemplate) };
             customFilters.SetBinding(ItemsView.ItemsSourceProperty, "CustomFilterList");
 
             var searchBar = new SearchBar();
@@ -88,8 +89,9 @@ namespace elneLia.Views.Results.Overview.Components
         /// <summary>
         /// The label fills and expands, which pushes each switch to the row's right edge.
         /// </summary>
-        private static View SwitchRow(string text, Switch toggle)
+        private View SwitchRow(string text, Switch toggle)
         {
+            toggle.Toggled += OnToggled;
             return new StackLayout
             {
                 Orientation = StackOrientation.Horizontal,

@@ -6,6 +6,8 @@ using Xamarin.Forms.Internals;
 namespace elneLia.Views.Results.Overview.Components {
     public partial class ResultTypeFilterPopupPage : global::elneLia.Components.AppPopupPage {
         private sealed partial class it {
+            internal object[] parentValues;
+
             /// <summary>
             /// Builds one row of the saved-filter list. The grid gets its own name scope, so every
             /// row can register "btn_Select" and "btn_Alter" without clashing with other rows.

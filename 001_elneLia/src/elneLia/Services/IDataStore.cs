@@ -1,0 +1,21 @@
+using System.Collections.Generic;
+using System.Threading.Tasks;
+
+namespace elneLia.Services
+{
+    /// <summary>
+    /// A store of items identified by a string id.
+    /// </summary>
+    public interface IDataStore<T>
+    {
+        Task<bool> AddItemAsync(T item);
+
+        Task<bool> UpdateItemAsync(T item);
+
+        Task<bool> DeleteItemAsync(string id);
+
+        Task<T> GetItemAsync(string id);
+
+        Task<IEnumerable<T>> GetItemsAsync(bool forceRefresh = false);
+    }
+}

@@ -1,0 +1,12 @@
+namespace elneLia.Utils
+{
+    /// <summary>
+    /// Where a list shows its loading indicator.
+    /// </summary>
+    public enum ListLoadingArea
+    {
+        None,
+        Any,
+        End
+    }
+}

@@ -1,0 +1,9 @@
+namespace elneLia.Utils
+{
+    public enum ListViewScrollDirection
+    {
+        Unknown,
+        Forward,
+        Backward
+    }
+}

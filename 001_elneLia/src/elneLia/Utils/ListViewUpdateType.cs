@@ -1,0 +1,11 @@
+namespace elneLia.Utils
+{
+    /// <summary>
+    /// Whether a page range update reloads the list or loads pages into it.
+    /// </summary>
+    public enum ListViewUpdateType
+    {
+        Reload,
+        Paging
+    }
+}

@@ -1,6 +1,0 @@
-namespace elneLia.Views.AppUpdate
-{
-    public partial class AppUpdateNotificationPage
-    {
-    }
-}

@@ -1,0 +1,79 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+
+namespace elneLia.Tests.Support
+{
+    /// <summary>
+    /// The server stand-in (stubs/fenlaNex.Server) started as its own process on a free loopback port, with a fresh
+    /// copy of its data; stopped on Dispose.
+    /// </summary>
+    public sealed class ServerStandIn : IDisposable
+    {
+        private readonly Process _process;
+
+        public ServerStandIn()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            Port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+
+            var configuration = new DirectoryInfo(AppContext.BaseDirectory).Parent.Name;
+            var server = Path.Combine(RepositoryRoot, "stubs", "fenlaNex.Server", "bin", configuration, "net10.0", "fenlaNex.Server.dll");
+            var start = new ProcessStartInfo("dotnet", $"\"{server}\" --urls {Url}")
+            {
+                RedirectStandardOutput = true,
+                RedirectStandardError = true,
+                UseShellExecute = false,
+            };
+            _process = Process.Start(start);
+            _process.OutputDataReceived += (s, e) => { };
+            _process.ErrorDataReceived += (s, e) => { };
+            _process.BeginOutputReadLine();
+            _process.BeginErrorReadLine();
+
+            var deadline = DateTime.UtcNow.AddSeconds(30);
+            while (true)
+            {
+                try
+                {
+                    using var client = new TcpClient();
+                    client.Connect(IPAddress.Loopback, Port);
+                    break;
+                }
+                catch (SocketException) when (DateTime.UtcNow < deadline && !_process.HasExited)
+                {
+                    Thread.Sleep(100);
+                }
+            }
+        }
+
+        public int Port { get; }
+
+        /// <summary>The base address, as FENLANEX_API_URL takes it.</summary>
+        public string Url => $"http://127.0.0.1:{Port}/";
+
+        public static string RepositoryRoot
+        {
+            get
+            {
+                var dir = new DirectoryInfo(AppContext.BaseDirectory);
+                while (!File.Exists(Path.Combine(dir.FullName, "elneLia.sln")))
+                    dir = dir.Parent;
+                return dir.FullName;
+            }
+        }
+
+        public void Dispose()
+        {
+            if (!_process.HasExited)
+                _process.Kill(true);
+            _process.WaitForExit();
+            _process.Dispose();
+        }
+    }
+}
