@@ -22,8 +22,12 @@ namespace elneLia.Tests.Support
             Port = ((IPEndPoint)listener.LocalEndpoint).Port;
             listener.Stop();
 
-            var configuration = new DirectoryInfo(AppContext.BaseDirectory).Parent.Name;
-            var server = Path.Combine(RepositoryRoot, "stubs", "fenlaNex.Server", "bin", configuration, "net10.0", "fenlaNex.Server.dll");
+            // Beside the tests' own output: bin/<configuration>/net10.0 of the server project, or, with --artifacts-path,
+            // artifacts/bin/fenlaNex.Server/<configuration>.
+            var bin = new DirectoryInfo(AppContext.BaseDirectory);
+            var server = Path.Combine(RepositoryRoot, "stubs", "fenlaNex.Server", "bin", bin.Parent.Name, bin.Name, "fenlaNex.Server.dll");
+            if (!File.Exists(server))
+                server = Path.Combine(bin.Parent.Parent.FullName, "fenlaNex.Server", bin.Name, "fenlaNex.Server.dll");
             var start = new ProcessStartInfo("dotnet", $"\"{server}\" --urls {Url}")
             {
                 RedirectStandardOutput = true,
