@@ -19,7 +19,7 @@ namespace elneLia.Converter
 		{
 			try
 			{
-				return ((Gender) value).GenderToFontAwesome();
+				return ((Gender) value).ToFontAwesomeIcon().Unicode;
 			}
 			catch (Exception ex)
 			{

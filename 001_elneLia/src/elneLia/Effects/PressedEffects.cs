@@ -37,16 +37,12 @@ namespace elneLia.Effects
         
         public static readonly BindableProperty LongPressedParameterProperty = BindableProperty.CreateAttached("LongPressedParameter", typeof(object), typeof(PressedEffects), null);
         /// <summary>
-        /// The getter does not return the stored value: it wraps it with the view in a
-        /// PressedEffectModel, so the command sees both.
+        /// The getter does not return the stored value: it wraps it in a PressedEffectModel,
+        /// so the command always gets a non-null model.
         /// </summary>
         public static object GetLongPressedParameter(BindableObject view)
         {
-            return new PressedEffectModel()
-            {
-                args = view.GetValue(LongPressedParameterProperty),
-                viewElement = view
-            };
+            return new PressedEffectModel(view.GetValue(LongPressedParameterProperty));
         }
         public static void SetLongPressedParameter(BindableObject view, object value)
         {
@@ -58,15 +54,11 @@ namespace elneLia.Effects
         /// </summary>
         public static readonly BindableProperty ShortPressedParameterProperty = BindableProperty.CreateAttached("ShortPressedParameter", typeof(object), typeof(PressedEffects), null);
         /// <summary>
-        /// Wraps the stored parameter and the view like the long-press getter.
+        /// Wraps the stored parameter like the long-press getter.
         /// </summary>
         public static object GetShortPressedParameter(BindableObject view)
         {
-            return new PressedEffectModel()
-            {
-                args = view.GetValue(ShortPressedParameterProperty),
-                viewElement = view
-            };
+            return new PressedEffectModel(view.GetValue(ShortPressedParameterProperty));
         }
         public static void SetShortPressedParameter(BindableObject view, object value)
         {

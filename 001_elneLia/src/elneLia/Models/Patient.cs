@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel;
 using fenlaNex.Core.Components;
 using fenlaNex.Web.Api.V3.Models;
@@ -25,10 +26,10 @@ namespace elneLia.Models
         /// here.
         /// </summary>
         [Description("Geburtsdatum mit Alter in Klammern")]
-        public string GetAgeInfo => DateUtils.ConvertToDate(DateZero.Parse(DateOfBirth).Value) + " (" + Age + ")";
+        public string GetAgeInfo => DateUtils.ToDisplayDate(((DateTime?)DateZero.Parse(DateOfBirth)).Value) + " (" + Age + ")";
 
         [Description("Geburtsdatum von DateZero")]
-        public string GetDateOfBirth => DateZero.Parse(DateOfBirth).Value.ToString("dd.MM.yyyy");
+        public string GetDateOfBirth => ((DateTime?)DateZero.Parse(DateOfBirth)).Value.ToString("dd.MM.yyyy");
 
         /// <summary>
         /// Throws when Address is null; the postbox line below needs PostBox likewise.
@@ -60,15 +61,15 @@ namespace elneLia.Models
             }
         }
         
-        public string StrGender => Gender.ToTranslationString();
+        public string StrGender => Gender.ToDisplayText();
         /// <summary>
         /// The getter always derives from Gender; values given to the setter are ignored.
         /// </summary>
         public string FaGender {
-            get => Gender.GenderToFontAwesome();
+            get => Gender.ToFontAwesomeIcon().Unicode;
             set => _faGender = value;
         }
 
-        public Color GenderColor => Gender.GenderToColor();
+        public Color GenderColor => Gender.ToColor();
     }
 }

@@ -21,12 +21,12 @@ namespace elneLia.Services
         {
             try
             {
-                HttpOperationResponse response = await AuthenticationService.Instance.apiV3Instance.Faq.GetListWithHttpMessagesAsync(1,int.MaxValue,null, cancellationToken);
+                HttpOperationResponse response = await AuthenticationService.Instance.ApiClient.Faq.GetListWithHttpMessagesAsync(1,int.MaxValue,null, cancellationToken);
 
 	            switch (response.Response.StatusCode)
 	            {
 	                case HttpStatusCode.OK:
-	                    return (await response.Response.Content.ReadAsAsync<FaqGetListResponse>(cancellationToken)).Items;
+	                    return (Newtonsoft.Json.JsonConvert.DeserializeObject<FaqGetListResponse>(await response.Response.Content.ReadAsStringAsync())).Items;
 
 	                case HttpStatusCode.Forbidden:
 	                    throw new Exception(AppResources.api_error_general_INVALID_TOKEN);
@@ -58,12 +58,12 @@ namespace elneLia.Services
         {
             try
             {
-                HttpOperationResponse response = await AuthenticationService.Instance.apiV3Instance.Faq.GetWithHttpMessagesAsync(id,null,cancellationToken);
+                HttpOperationResponse response = await AuthenticationService.Instance.ApiClient.Faq.GetWithHttpMessagesAsync(id,null,cancellationToken);
 	            
                 switch (response.Response.StatusCode)
 	            {
 	                case HttpStatusCode.OK:
-	                    return await response.Response.Content.ReadAsAsync<FaqGetResponse>(cancellationToken);
+	                    return Newtonsoft.Json.JsonConvert.DeserializeObject<FaqGetResponse>(await response.Response.Content.ReadAsStringAsync());
 
 	                case HttpStatusCode.Forbidden:
 	                    throw new Exception(AppResources.api_error_general_INVALID_TOKEN);

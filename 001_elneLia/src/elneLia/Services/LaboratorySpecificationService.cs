@@ -25,11 +25,11 @@ namespace elneLia.Services
 	    {
 	        try
 	        {
-	            HttpOperationResponse response = await AuthenticationService.Instance.apiV3Instance.Request.GetListWithHttpMessagesAsync(laboratoryId, searchString, 1, int.MaxValue, null, cancellationToken);
+	            HttpOperationResponse response = await AuthenticationService.Instance.ApiClient.Request.GetListWithHttpMessagesAsync(laboratoryId, searchString, 1, int.MaxValue, null, null, cancellationToken);
 		        switch (response.Response.StatusCode)
 		        {
 		            case HttpStatusCode.OK:
-		                RequestGetListResponse result = await response.Response.Content.ReadAsAsync<RequestGetListResponse>(cancellationToken);
+		                RequestGetListResponse result = Newtonsoft.Json.JsonConvert.DeserializeObject<RequestGetListResponse>(await response.Response.Content.ReadAsStringAsync());
 			            return ConvertToRequests(result.Items.ToList());
 
 		            case HttpStatusCode.Forbidden:
@@ -66,11 +66,11 @@ namespace elneLia.Services
 	    {
 	        try
 	        {
-	            var response = await AuthenticationService.Instance.apiV3Instance.Request.GetWithHttpMessagesAsync(laboratorySpecificationId, null, cancellationToken);
+	            var response = await AuthenticationService.Instance.ApiClient.Request.GetWithHttpMessagesAsync(laboratorySpecificationId, null, null, cancellationToken);
 		        switch (response.Response.StatusCode)
 		        {
 		            case HttpStatusCode.OK:		                
-		                RequestGetResponse requestGetResponse = await response.Response.Content.ReadAsAsync<RequestGetResponse>(cancellationToken);
+		                RequestGetResponse requestGetResponse = Newtonsoft.Json.JsonConvert.DeserializeObject<RequestGetResponse>(await response.Response.Content.ReadAsStringAsync());
 		                return ConvertToRequest(requestGetResponse);
 
 		            case HttpStatusCode.Forbidden:

@@ -22,7 +22,7 @@ namespace elneLia.Services
 			try
 			{
 				AuthenticationChangePasswordRequest request = new AuthenticationChangePasswordRequest {NewPassword = newPassword, OldPassword = oldPassword};
-				HttpOperationResponse response = await AuthenticationService.Instance.apiV3Instance.Authentication.ChangePasswordWithHttpMessagesAsync(request, null, cancellationToken);
+				HttpOperationResponse response = await AuthenticationService.Instance.ApiClient.Authentication.ChangePasswordWithHttpMessagesAsync(request, null, cancellationToken);
 				switch (response.Response.StatusCode)
                 {
                     case HttpStatusCode.OK:
@@ -54,7 +54,7 @@ namespace elneLia.Services
 			try
 			{
 				AuthenticationResetPasswordRequest request = new AuthenticationResetPasswordRequest {Email = email, Username = username};
-				HttpOperationResponse response = await AuthenticationService.Instance.apiV3Instance.Authentication.ResetPasswordWithHttpMessagesAsync(request, null, cancellationToken);
+				HttpOperationResponse response = await AuthenticationService.Instance.ApiClient.Authentication.ResetPasswordWithHttpMessagesAsync(request, null, cancellationToken);
 				switch (response.Response.StatusCode)
                 {
                     case HttpStatusCode.OK:

@@ -66,7 +66,7 @@ namespace elneLia.ViewModels
                 // unrounded number.
                 entrys.Add(new ChartEntry((float)couseGraphData.Value.Value)
                 {
-                    Label = DateUtils.ConvertToDateWithTime(couseGraphData.ReportDate),
+                    Label = DateUtils.ToDisplayDateWithTime(couseGraphData.ReportDate.GetValueOrDefault()),
                     ValueLabel = couseGraphData.Value.Value.ToString(),
                     Color = SKColor.Parse(color)
                 });

@@ -41,7 +41,7 @@ namespace elneLia.ViewModels
 				_currentCancellationTokenSource.Cancel();
 			}
 
-			IsBusy = true;
+			EnterBusyState();
 
 			try
 			{
@@ -66,7 +66,7 @@ namespace elneLia.ViewModels
 			}
 			finally
 			{
-				IsBusy = false;
+				LeaveBusyState();
 			}
         }
 	}

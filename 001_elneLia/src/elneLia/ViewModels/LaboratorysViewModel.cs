@@ -20,6 +20,13 @@ namespace elneLia.ViewModels
 
         private readonly LaboratoryService _service = new LaboratoryService();
 
+        /// <summary>
+        /// One page (1-based) of the laboratory list as list entries.
+        /// </summary>
+        private async Task<List<LaboratoryGetListResponseEntry>> GetLaboratorysAsync(int page, CancellationToken cancellationToken = default) =>
+            (await _service.GetLaboratoryListAsync(new LaboratoryService.GetListArgs(cancellationToken) { CurrentPage = page - 1 }))
+                .Select(x => new LaboratoryGetListResponseEntry(x.Id, x.Name)).ToList();
+
         private int _page = 0;
 
         private ObservableCollection<LaboratoryGetListResponseEntry> _laboratories = new ObservableCollection<LaboratoryGetListResponseEntry>(new List<LaboratoryGetListResponseEntry>(10));
@@ -45,7 +52,7 @@ namespace elneLia.ViewModels
                 _currentCancellationTokenSource.Cancel();
             }
 
-            IsBusy = true;
+            EnterBusyState();
 
             try
             {
@@ -53,7 +60,7 @@ namespace elneLia.ViewModels
                 Laboratories.Clear();
                 _currentCancellationTokenSource = cancellationToken;
                 // Page numbers start at 1.
-                _currentLaboratoryTask = _service.GetLaboratorysAsync(1, cancellationToken.Token);
+                _currentLaboratoryTask = GetLaboratorysAsync(1, cancellationToken.Token);
 
                 ObservableCollection<LaboratoryGetListResponseEntry> laboratorys = new ObservableCollection<LaboratoryGetListResponseEntry>(await _currentLaboratoryTask);
 
@@ -76,7 +83,7 @@ namespace elneLia.ViewModels
             }
             finally
             {
-                IsBusy = false;
+                LeaveBusyState();
             }
         }
 
@@ -91,7 +98,7 @@ namespace elneLia.ViewModels
 
                 // _page is incremented before the call and stays incremented even if the request
                 // throws.
-                List<LaboratoryGetListResponseEntry> nextLaboratorys = await _service.GetLaboratorysAsync(++_page);
+                List<LaboratoryGetListResponseEntry> nextLaboratorys = await GetLaboratorysAsync(++_page);
 
                 // An empty page leaves the list as is; later scrolls still try further page
                 // numbers.
@@ -107,7 +114,7 @@ namespace elneLia.ViewModels
             }
             finally
             {
-                IsBusy = false;
+                if (IsBusy) LeaveBusyState();
             }
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.Threading;
 using System.Threading.Tasks;
 using elneLia.Models;
+using elneLia.Views.News;
 using elneLia.Helpers;
 using elneLia.Services;
 using Xamarin.Forms;
@@ -20,8 +21,8 @@ namespace elneLia.ViewModels
         /// is set.
         /// </summary>
         private WebViewSource _webViewSource = new HtmlWebViewSource();
-        private NewsEntry _newsDetail;
-        public NewsEntry NewsDetail
+        private NewsEntryViewModel _newsDetail;
+        public NewsEntryViewModel NewsDetail
         {
             get { return _newsDetail; }
             set
@@ -41,7 +42,7 @@ namespace elneLia.ViewModels
             }
         }
 
-        private Task<NewsEntry> _currentServicesTask;
+        private Task<NewsEntryViewModel> _currentServicesTask;
         private CancellationTokenSource _currentCancellationTokenSource;
 
         public async Task LoadNewsDetail(int id)
@@ -59,7 +60,7 @@ namespace elneLia.ViewModels
             {
                 _currentCancellationTokenSource = cancellationToken;
 
-                NewsEntry news = await service.GetNewsAsync(id, cancellationToken.Token);
+                NewsEntryViewModel news = await service.GetNewsEntryAsync(new NewsService.GetArgs(id, cancellationToken.Token));
 
                 // A superseded request leaves NewsDetail unchanged.
                 if (cancellationToken.IsCancellationRequested)

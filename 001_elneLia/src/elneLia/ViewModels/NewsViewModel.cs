@@ -3,6 +3,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using elneLia.Services;
 using elneLia.Models;
+using elneLia.Views.News;
 using elneLia.Helpers;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -22,8 +23,8 @@ namespace elneLia.ViewModels
         /// </summary>
         public bool IsAnyNewsAvailable = false;
 
-        private ObservableCollection<NewsEntry> _news = new ObservableCollection<NewsEntry>();
-        public ObservableCollection<NewsEntry> News
+        private ObservableCollection<NewsEntryViewModel> _news = new ObservableCollection<NewsEntryViewModel>();
+        public ObservableCollection<NewsEntryViewModel> News
         {
             get { return _news; }
             private set
@@ -33,8 +34,8 @@ namespace elneLia.ViewModels
             }
         }
 
-        private NewsEntry _firstNews;
-        public NewsEntry FirstNews
+        private NewsEntryViewModel _firstNews;
+        public NewsEntryViewModel FirstNews
         {
             get { return _firstNews; }
             private set
@@ -44,7 +45,7 @@ namespace elneLia.ViewModels
             }
         }
 
-        private Task<ICollection<NewsEntry>> _currentServicesTask;
+        private Task<IList<NewsEntryViewModel>> _currentServicesTask;
         private CancellationTokenSource _currentCancellationTokenSource;
 
         /// <summary>
@@ -59,21 +60,21 @@ namespace elneLia.ViewModels
                 _currentCancellationTokenSource.Cancel();
             }
 
-            IsBusy = true;
+            EnterBusyState();
 
             try
             {
                 _currentCancellationTokenSource = cancellationToken;
-                _currentServicesTask = service.GetNewsListAsync(cancellationToken.Token);
+                _currentServicesTask = service.GetNewsListAsync(new NewsService.GetListArgs(cancellationToken.Token));
 
-                ObservableCollection<NewsEntry> pendingServices = new ObservableCollection<NewsEntry>(await _currentServicesTask);
+                ObservableCollection<NewsEntryViewModel> pendingServices = new ObservableCollection<NewsEntryViewModel>(await _currentServicesTask);
                 
                 if (cancellationToken.IsCancellationRequested)
                 {
                     return;
                 }
 
-                foreach (NewsEntry news in pendingServices)
+                foreach (NewsEntryViewModel news in pendingServices)
                 {
                     // Entries without an image get the bundled placeholder before display.
                     if (news.ImageSource == null)
@@ -99,7 +100,7 @@ namespace elneLia.ViewModels
             }
             finally
             {
-                IsBusy = false;
+                LeaveBusyState();
 
                 // Runs even after an error; once true, it never goes back to false.
                 if (FirstNews != null)

@@ -25,7 +25,7 @@ namespace elneLia.ViewModels
 
         public ParameterCourseRowViewModel(GetCumulativeValuesResultData data)
         {
-            Date = data.ReportDate;
+            Date = data.ReportDate.GetValueOrDefault();
 
             // NormalText of the base row is not set here, so it stays null.
             Result = new GetResultResultData

@@ -181,7 +181,7 @@ namespace elneLia.ViewModels
                 _currentCancellationTokenSource.Cancel();
             }
 
-            IsBusy = true;
+            EnterBusyState();
 
             try
             {
@@ -225,7 +225,7 @@ namespace elneLia.ViewModels
                     IsPostboxCountryCodeCVisible = string.IsNullOrEmpty(Patient.PostBox.CountryCode) ? false : true;
                 }
 
-                IsAdditionalInfosVisible = Patient.IsHzvPatient;
+                IsAdditionalInfosVisible = Patient.IsHzvPatient == true;
             }
             catch (Exception ex)
             {
@@ -235,7 +235,7 @@ namespace elneLia.ViewModels
             }
             finally
             {
-                IsBusy = false;
+                LeaveBusyState();
 
                 // The title is set even on failure, keeping the last loaded patient's name or null
                 // if none was loaded.

@@ -20,6 +20,14 @@ namespace elneLia.ViewModels
         #region Members
 
         readonly PatientService _service = new PatientService();
+
+        /// <summary>
+        /// One page (1-based) of the patients matching the search.
+        /// </summary>
+        async Task<ICollection<Patient>> GetPatientsAsync(string search, int page, CancellationToken cancellationToken = default) =>
+            (await _service.GetPatientListAsync(new PatientService.GetListArgs(cancellationToken) { PatientSearchQuery = search, CurrentPage = page - 1 }))
+                .Select(x => new Patient { Id = x.Id, Gender = x.Gender, Title = x.Title, Firstname = x.Firstname, Lastname = x.Lastname, DateOfBirth = x.DateOfBirth })
+                .ToList();
         CancellationTokenSource _currentCancellationTokenSource;
         Task<ICollection<Patient>> _currentServicesTask;
         private int _page = 1;
@@ -90,7 +98,7 @@ namespace elneLia.ViewModels
 
             }
 
-            IsBusy = true;
+            EnterBusyState();
 
             try
             {
@@ -98,7 +106,7 @@ namespace elneLia.ViewModels
                 _page = 1;
                 _lastPageReached = false;
                 _currentCancellationTokenSource = cancellationToken;
-                _currentServicesTask = _service.GetPatientsAsync(search, 1, cancellationToken.Token);
+                _currentServicesTask = GetPatientsAsync(search, 1, cancellationToken.Token);
                 var patients = new List<Patient>(await _currentServicesTask);
 
                 // A newer call may have cancelled this token while awaiting; its list then wins
@@ -109,7 +117,7 @@ namespace elneLia.ViewModels
                 }
 
                 PatientsGrouped = SortList(patients);
-                IsBusy = false;
+                LeaveBusyState();
 
             }
             catch (Exception exception)
@@ -142,7 +150,7 @@ namespace elneLia.ViewModels
                 var currentPatients = new ObservableCollection<Grouping<string, Patient>>(_patientsGrouped);
                 // The page is advanced before the request, so a failed request still skips that
                 // page number on the next call.
-                var result = await _service.GetPatientsAsync(_currentSearch, ++_page);
+                var result = await GetPatientsAsync(_currentSearch, ++_page);
 
                 var newPatients = SortList(result.ToList());
 
@@ -166,7 +174,7 @@ namespace elneLia.ViewModels
             }
             finally
             {
-                IsBusy = false;
+                if (IsBusy) LeaveBusyState();
             }
 
         }

@@ -114,8 +114,8 @@ namespace elneLia.ViewModels
             ((NormalHigh.HasValue &&
               NormalLow.HasValue &&
               ResultValue.HasValue) ||
-             PathoFlag != ResultPathoType.NotPathologic) &&
-            LocalstorageService.GetGraphicReference() == GraphicReference.Activated;
+             PathoFlag != ResultPathoType.Normal) &&
+            LocalstorageService.IsTestResultGraphDisplayEnabled();
 
         public Rectangle IndicatorRectangle
         {

@@ -52,7 +52,7 @@ namespace elneLia.ViewModels
             _navigation = navigation;
             Title = result.Patient.GetFullname;
             Result = result;
-            FaGender = result.Patient.Gender.GenderToFontAwesome();
+            FaGender = result.Patient.Gender.ToFontAwesomeIcon().Unicode;
             // Commands can run only while not busy, which keeps a second tap from starting an
             // overlapping request.
             ToggleFavoriteCommand = new Command(async () => await OnToggleFavorite(), () => !IsBusy);
@@ -113,7 +113,7 @@ namespace elneLia.ViewModels
             {
                 IList<int> resultIds = new List<int> { Result.Id };
 
-                await _service.ArchiveAsync(resultIds);
+                await _service.ArchiveAsync(new ResultService.MarkAsArchivedArgs(resultIds));
             }
 
             async Task LoadedOperation()
@@ -122,7 +122,7 @@ namespace elneLia.ViewModels
                 await _navigation.PopAsync();
             }
 
-            return PerformLoadingOperation(AppResources.result_RESULT_IS_BEING_ARCHIVED, LoadingOperation, LoadedOperation, null);
+            return PerformLoadingOperation(AppResources.result_RESULT_IS_BEING_ARCHIVED, LoadingOperation, () => LoadedOperation(), null);
 
 
         }
@@ -131,7 +131,7 @@ namespace elneLia.ViewModels
         {
             async Task LoadingOperation()
             {
-                var cumulativeResultData = await _service.GetCumulativeResultsAsync(Result.Id);
+                var cumulativeResultData = await _service.GetCumulativeResultsAsync(new ResultService.GetCumulativeResultsArgs(Result.Id));
 
                 await _navigation.PushAsync(new CumulativeResultView(cumulativeResultData));
             }
@@ -148,12 +148,12 @@ namespace elneLia.ViewModels
                 // leaves the icon matching the server state.
                 if (Result.IsMarked)
                 {
-                    await _service.RemoveFromFavoritesAsync(new List<int> { Result.Id });
+                    await _service.RemoveFromFavoritesAsync(new ResultService.MarkAsNotFavoriteArgs(new List<int> { Result.Id }));
                     Result.IsMarked = false;
                 }
                 else
                 {
-                    await _service.AddToFavoritesAsync(new List<int> { Result.Id });
+                    await _service.AddToFavoritesAsync(new ResultService.MarkAsFavoriteArgs(new List<int> { Result.Id }));
                     Result.IsMarked = true;
                 }
 

@@ -3,6 +3,7 @@ using elneLia.Models;
 using elneLia.Services;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using elneLia.Helpers;
@@ -56,7 +57,7 @@ namespace elneLia.ViewModels
             {
                 _currentCancellationTokenSource = cancellationToken;
                 var courses =
-                    await _service.GetParameterCourseAsync(resultId, resultDataId, cancellationToken.Token)
+                    await _service.GetTestResultCourseAsync(new ResultService.GetCumulativeValuesArgs(resultId, resultDataId, cancellationToken.Token))
                         .ConfigureAwait(false);
 
                 if (cancellationToken.IsCancellationRequested)
@@ -64,7 +65,7 @@ namespace elneLia.ViewModels
                     return;
                 }
 
-                Courses = courses;
+                Courses = courses.ToList();
             }
             catch (Exception exception)
             {

@@ -243,7 +243,7 @@ namespace elneLia.ViewModels
 
             try
             {
-                IsBusy = true;
+                EnterBusyState();
                 // Pre-increment: the first load fetches page 0, so the first call here fetches
                 // page 1.
                 var newResults = await service.GetResultsAsync(_currentSearch, _currentFilter, _currentCategoryFilter,
@@ -266,7 +266,7 @@ namespace elneLia.ViewModels
             }
             finally
             {
-                IsBusy = false;
+                LeaveBusyState();
             }
         }
 
@@ -291,7 +291,7 @@ namespace elneLia.ViewModels
             ResultCategoryFilter categoryFilter = ResultCategoryFilter.None)
         {
             CancelGetResultsOperation();
-            IsBusy = true;
+            EnterBusyState();
 
             try
             {
@@ -345,7 +345,7 @@ namespace elneLia.ViewModels
             }
             finally
             {
-                IsBusy = false;
+                LeaveBusyState();
             }
         }
 

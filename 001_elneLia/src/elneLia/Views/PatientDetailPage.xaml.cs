@@ -1,5 +1,4 @@
 using elneLia.Helpers;
-using elneLia.Source.ViewModels.Patients;
 using elneLia.Views.LaboratoryPages.LaboratoryPartialPages;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

@@ -22,13 +22,13 @@ namespace elneLia.Models.Result
         public string LaboratoryName { get; set; }
 
         [Description("Befunddatum als dd.MM.yyyy hh:mm")]
-        public string GetResultDate => DateUtils.ConvertToDateWithTime(ReportDate);
+        public string GetResultDate => DateUtils.ToDisplayDateWithTime(ReportDate);
 
         /// <summary>
         /// Reads LabDate.Value, so a missing lab date throws when this is bound.
         /// </summary>
         [Description("Labordatum als dd.MM.yyyy hh:mm")]
-        public string GetLabDate => DateUtils.ConvertToDateWithTime(LabDate.Value);
+        public string GetLabDate => DateUtils.ToDisplayDateWithTime(LabDate.Value);
 
         [Description("Ist Favorit")]
         public bool IsMarked { get; set; }

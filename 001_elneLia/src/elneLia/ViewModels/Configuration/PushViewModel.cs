@@ -85,7 +85,7 @@ namespace elneLia.ViewModels.Configuration
             try
             {
                 // A fresh CancellationToken is used here, so this request cannot be cancelled.
-                getDeviceInfo = await _service.GetPushSettings(new CancellationToken());
+                getDeviceInfo = await _service.GetCurrentDeviceInfo(new DeviceService.GetCurrentArgs(new CancellationToken()));
             }
             catch (Exception ex)
             {

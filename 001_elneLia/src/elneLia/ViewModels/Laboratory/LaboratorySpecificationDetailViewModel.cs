@@ -38,7 +38,7 @@ namespace elneLia.ViewModels.Laboratory
                 _currentCancellationTokenSource.Cancel();
             }
 
-            IsBusy = true;
+            EnterBusyState();
 
             try
             {
@@ -59,11 +59,11 @@ namespace elneLia.ViewModels.Laboratory
             {
                 Console.WriteLine(ex);
                 await PopupUtils.ShowError(ex.Message);
-                IsBusy = false;
+                if (IsBusy) LeaveBusyState();
             }
             finally
             {
-                IsBusy = false;
+                if (IsBusy) LeaveBusyState();
                 // The title follows the loaded specification and becomes null if none has been
                 // loaded yet.
                 Title = LaboratorySpecification?.Name;

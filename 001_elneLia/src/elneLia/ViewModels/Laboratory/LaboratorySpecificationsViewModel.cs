@@ -78,7 +78,7 @@ namespace elneLia.ViewModels.Laboratory
                 _currentCancellationTokenSource.Cancel();
             }
 
-            IsBusy = true;
+            EnterBusyState();
 
             try
             {
@@ -104,7 +104,7 @@ namespace elneLia.ViewModels.Laboratory
             }
             finally
             {
-                IsBusy = false;
+                LeaveBusyState();
             }
         }
     }

@@ -10,7 +10,7 @@ using Xamarin.Forms.Xaml;
 namespace elneLia.Views.PopupPages
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
-    public partial class ForgotPasswordPage : Extensions.PopupPageExtension
+    public partial class ForgotPasswordPage : Rg.Plugins.Popup.Pages.PopupPage
     {
         public ForgotPasswordPage()
         {

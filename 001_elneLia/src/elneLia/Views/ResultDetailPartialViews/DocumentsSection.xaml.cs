@@ -6,7 +6,7 @@ using Xamarin.Forms.Xaml;
 using fenlaNex.Web.Api.V3.Models;
 using elneLia.Services;
 using elneLia.Helpers;
-using elneLia.Views.Utils;
+using elneLia.Components.Documents;
 using elneLia.Views.Results.ResultDetail.ResultDetailPartialViews;
 
 namespace elneLia.Views.ResultDetailPartialViews
@@ -147,7 +147,7 @@ namespace elneLia.Views.ResultDetailPartialViews
             ResultGetDocument documentResult = null;
             try
             {
-                documentResult = await _service.GetDocument(document.Id, ResultId);
+                documentResult = await _service.GetDocumentAsync(new ResultService.GetDocumentArgs(ResultId, document.Id));
             }
             catch (Exception e)
             {
@@ -156,7 +156,7 @@ namespace elneLia.Views.ResultDetailPartialViews
 
             if (documentResult != null)
             {
-                await Navigation.PushAsync(new PdfView(documentResult));
+                await new DocumentViewService().OpenDocumentAsync(documentResult, Navigation);
             }
         }
     }

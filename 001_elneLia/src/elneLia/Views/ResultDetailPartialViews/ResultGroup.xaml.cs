@@ -163,10 +163,10 @@ namespace elneLia.Views.ResultDetailPartialViews
                             {
                                 var rd = childResults[i];
                                 processedIds.Add(rd.Id);
-                                stack_parameterRows.Children.Add(new ParameterRow(rd, ParameterRowCommand, showIndent: true));
+                                stack_parameterRows.Children.Add(new ParameterRow(rd, ParameterRowCommand, isChildren: true, isLastElement: false));
                             }
                             // Add the one w/ the request name last, as it holds the data we want for all parameters in this group
-                            stack_parameterRows.Children.Add(new ParameterRow(childResults[childResults.Count-1], ParameterRowCommand, showIndent: true, lastInGroup: true));
+                            stack_parameterRows.Children.Add(new ParameterRow(childResults[childResults.Count-1], ParameterRowCommand, isChildren: true, isLastElement: true));
                             processedIds.Add(childResults[childResults.Count-1].Id);
                         }
                     }
@@ -183,7 +183,7 @@ namespace elneLia.Views.ResultDetailPartialViews
                             stack_parameterRows.Children.Add(new HeaderRow(requestName));
                             
                             processedIds.Add(gp.Id);
-                            stack_parameterRows.Children.Add(new ParameterRow(gp, ParameterRowCommand, showIndent: true, lastInGroup: true));
+                            stack_parameterRows.Children.Add(new ParameterRow(gp, ParameterRowCommand, isChildren: true, isLastElement: true));
                         }
                     }
                 }
@@ -191,7 +191,7 @@ namespace elneLia.Views.ResultDetailPartialViews
                 // All the leftovers, e.g. bacteria, viruses, etc.
                 foreach (var rd in ResultData.Where(rd => processedIds.All(id => id != rd.Id)).ToList())
                 {
-                    stack_parameterRows.Children.Add(new ParameterRow(rd, ParameterRowCommand));
+                    stack_parameterRows.Children.Add(new ParameterRow(rd, ParameterRowCommand, false, false));
                 }
                 return;
             }
@@ -199,7 +199,7 @@ namespace elneLia.Views.ResultDetailPartialViews
             // Otherwise just add the rows without the grouping
             foreach (var rd in ResultData)
             {
-                stack_parameterRows.Children.Add(new ParameterRow(rd, ParameterRowCommand));
+                stack_parameterRows.Children.Add(new ParameterRow(rd, ParameterRowCommand, false, false));
             }
         }
 

@@ -15,12 +15,12 @@ namespace elneLia.Views.Configuration.ConfigurationPartialPages {
 
 			// Setting IsToggled here fires the Toggled handler, which writes the value straight
 			// back to local storage; opening the page therefore persists the defaults.
-			_vm.ShowExtendetPdfOptions = Services.LocalstorageService.GetExtendedPdfOptions () ?? ExtendetPdfOptions.NotActivated;
+			_vm.ShowExtendetPdfOptions = Services.LocalstorageService.GetIsPdfFileSharingEnabled () ? ExtendetPdfOptions.Activated : ExtendetPdfOptions.NotActivated;
 			sw_extendetPdfOptions.IsToggled = _vm.ShowExtendetPdfOptions == ExtendetPdfOptions.Activated;
 			
 			// Unlike the PDF option, graphic reference defaults to Activated when nothing is
 			// stored yet.
-			_vm.UseGraphicReference = Services.LocalstorageService.GetGraphicReference () ?? GraphicReference.Activated;
+			_vm.UseGraphicReference = Services.LocalstorageService.IsTestResultGraphDisplayEnabled () ? GraphicReference.Activated : GraphicReference.NotActivated;
 			sw_graphicReference.IsToggled = _vm.UseGraphicReference == GraphicReference.Activated;
 		}
 
@@ -32,14 +32,14 @@ namespace elneLia.Views.Configuration.ConfigurationPartialPages {
             _vm.ShowExtendetPdfOptions = sw_extendetPdfOptions.IsToggled ? 
 				ExtendetPdfOptions.Activated : ExtendetPdfOptions.NotActivated;
 
-			await Services.LocalstorageService.SetExtendedPdfOptions (_vm.ShowExtendetPdfOptions);
+			await Services.LocalstorageService.SetIsPdfFileSharingEnabled (_vm.ShowExtendetPdfOptions == ExtendetPdfOptions.Activated);
 		}
 
         private async void sw_graphicReference_Toggled (object sender, ToggledEventArgs e) {
             _vm.UseGraphicReference = sw_graphicReference.IsToggled ? 
                 GraphicReference.Activated : GraphicReference.NotActivated;
 
-            await Services.LocalstorageService.SetGraphicReference (_vm.UseGraphicReference);
+            await Services.LocalstorageService.SetIsTestResultGraphDisplayEnabled (_vm.UseGraphicReference == GraphicReference.Activated);
 		}
     }
 }

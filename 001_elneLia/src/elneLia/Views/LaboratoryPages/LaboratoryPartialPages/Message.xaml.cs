@@ -1,7 +1,6 @@
 using System;
 using elneLia.Helpers;
 using elneLia.Services;
-using elneLia.Views.Layouts;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using System.ComponentModel.DataAnnotations;
@@ -52,7 +51,7 @@ namespace elneLia.Views.LaboratoryPages.LaboratoryPartialPages
                     Phone = entr_phone.Text
                 };
                 _currentCancellationTokenSource = cancellationToken;
-                await service.SendMessage(i, cancellationToken.Token);
+                await service.SendMessage(new LaboratoryService.SendMessageArgs(i, cancellationToken.Token));
                 if (cancellationToken.IsCancellationRequested)
                     return;
             

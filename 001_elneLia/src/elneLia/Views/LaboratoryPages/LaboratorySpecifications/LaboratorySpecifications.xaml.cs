@@ -104,7 +104,7 @@ namespace elneLia.Views.LaboratoryPages.LaboratorySpecifications
             // item this raises is ignored by the check above.
             lv_LaboratorySpecifications.SelectedItem = null;
 
-            await Navigation.PushAsync(new LaboratorySpecificationDetail(item.Id));
+            await Navigation.PushAsync(new Laboratories.RequestPage(item.Id));
         }
     }
 }

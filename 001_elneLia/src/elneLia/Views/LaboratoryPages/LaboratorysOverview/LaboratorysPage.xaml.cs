@@ -45,7 +45,7 @@ namespace elneLia.Views.LaboratoryPages.LaboratorysOverview
             try
             {
                 var productApi = new LaboratoryService();
-                response = await productApi.GetLaboratoryAsync(laboratory.Id);
+                response = await productApi.GetLaboratoryAsync(new LaboratoryService.GetArgs(laboratory.Id));
             }
             catch (Exception e)
             {

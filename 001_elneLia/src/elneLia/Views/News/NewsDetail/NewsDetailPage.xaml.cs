@@ -7,7 +7,6 @@ using elneLia.Helpers;
 using Plugin.Multilingual;
 using Markdig;
 using xamForms = Xamarin.Forms;
-using Markdig.Extensions.GridTables;
 
 namespace elneLia.Views.News.NewsDetail
 {

@@ -48,7 +48,7 @@ namespace elneLia.Views.Patient.PartialViews
                 // Returns an empty icon until a patient is bound, since Patient defaults to null.
                 if (Patient == null) return "";
 
-                return Patient.Gender.GenderToFontAwesome();
+                return Patient.Gender.ToFontAwesomeIcon().Unicode;
             }
             set
             {
@@ -78,7 +78,7 @@ namespace elneLia.Views.Patient.PartialViews
         private async void Frame_Patient_OnClick(object sender, EventArgs e)
         {
             // Assumes Patient is set; a tap before binding has no Id to open.
-            await Navigation.PushAsync(new PatientDetailPage(Patient.Id));
+            await Navigation.PushAsync(new Patients.Details.PatientPage(Patient.Id));
         }
     }
 }

@@ -126,7 +126,7 @@ namespace elneLia.Views.Patient.PatientOverview
             // ItemSelected with a null item, which the type check above ignores.
             lv_Patients.SelectedItem = null;
             
-            await Navigation.PushAsync(new PatientDetailPage(item.Id));
+            await Navigation.PushAsync(new Patients.Details.PatientPage(item.Id));
         }
 
         private async void ItemsListView_OnItemAppearing(object sender, ItemVisibilityEventArgs e)

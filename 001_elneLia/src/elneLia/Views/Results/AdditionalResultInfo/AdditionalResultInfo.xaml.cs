@@ -13,7 +13,7 @@ namespace elneLia.Views.Results.AdditionalResultInfo {
         /// </summary>
         private readonly AdditionalResultInfoViewModel _vm;
 
-        public AdditionalResultInfo(Patient patient, GetResultResultData resultData) {
+        public AdditionalResultInfo(Models.Patient patient, GetResultResultData resultData) {
             InitializeComponent ();
             // BindingContext must be set after InitializeComponent so the XAML bindings on
             // ResultData resolve against this view model.

@@ -23,7 +23,7 @@ namespace elneLia.Views.Results.ResultParameterDetail
         /// Builds the view model from the result and its data and uses the test name as the page
         /// title.
         /// </summary>
-        public ResultParameterDetailPage(ResultDetail result, GetResultResultData resultData)
+        public ResultParameterDetailPage(Models.Result.ResultDetail result, GetResultResultData resultData)
         {
             try
             {
@@ -126,7 +126,7 @@ namespace elneLia.Views.Results.ResultParameterDetail
             try
             {
                 await Navigation.PushAsync(
-                    new LaboratorySpecificationDetail((int) _vm.ParameterValue.RequestId));
+                    new Laboratories.RequestPage((int) _vm.ParameterValue.RequestId));
             }
             finally
             {

@@ -175,7 +175,7 @@ namespace elneLia.Views.LaboratoryPages.LaboratorySpecifications.LaboratorySpeci
                     age = AppResources.Independent;
                 }
                 else
-                    gender = norm.Gender.ToTranslationString();
+                    gender = norm.Gender.ToDisplayText();
                 // Age limits are read only when the sex-independent branch has not already filled
                 // in the age.
                 if (String.IsNullOrEmpty(age))
@@ -186,7 +186,7 @@ namespace elneLia.Views.LaboratoryPages.LaboratorySpecifications.LaboratorySpeci
                     {
                         age += AppResources.To;
                         age += norm.AgeMaxValue.ToString() + " ";
-                        age += norm.AgeMaxType.ToTranslationString() + ")";
+                        age += norm.AgeMaxType.ToDisplayText() + ")";
                     }
                     else if (norm.AgeMinValue.HasValue && norm.AgeMaxValue.HasValue)
                     {
@@ -195,15 +195,15 @@ namespace elneLia.Views.LaboratoryPages.LaboratorySpecifications.LaboratorySpeci
                         // follows the maximum in either case, e.g. "1 - 6 years".
                         if (norm.AgeMinType != default)
                         {
-                            age += norm.AgeMinValue.ToString() + " " + norm.AgeMinType.ToTranslationString() + " - " + norm.AgeMaxValue.ToString();
+                            age += norm.AgeMinValue.ToString() + " " + norm.AgeMinType.ToDisplayText() + " - " + norm.AgeMaxValue.ToString();
                             if(norm.AgeMaxType != default)
-                                age += " " + norm.AgeMaxType.ToTranslationString();
+                                age += " " + norm.AgeMaxType.ToDisplayText();
                         }   
                         else
                         {
                             age += norm.AgeMinValue.ToString() + " - " + norm.AgeMaxValue.ToString();
                             if (norm.AgeMaxType != default)
-                                age += " " + norm.AgeMaxType.ToTranslationString();
+                                age += " " + norm.AgeMaxType.ToDisplayText();
                         }
                     }
                 }

@@ -79,7 +79,7 @@ namespace elneLia.Views.Results.CumulativeResultView.Patial
 
                 // Every entry of Results must be a key in SectionResults, otherwise the indexer
                 // throws while the binding reads this property.
-                return Results.Any(x => SectionResults[x].Any(y => y.Value.PathoFlag != ResultPathoType.Unknown));
+                return Results.Any(x => SectionResults[x].Any(y => y.Value.PathoFlag != ResultPathoType.Normal));
             }
         }
 
@@ -194,7 +194,7 @@ namespace elneLia.Views.Results.CumulativeResultView.Patial
         {
             var row = new StackLayout { Orientation = StackOrientation.Horizontal };
             Results.ForEach(x => {
-                row.Children.Add(CreateValueHeader(x.LaboratoryOrderNumber, x.ReportDate));
+                row.Children.Add(CreateValueHeader(x.LaboratoryOrderNumber, x.ReportDate.GetValueOrDefault()));
             });
 
             return row;

@@ -62,10 +62,10 @@ namespace elneLia.Views.Results.ResultParameterDetail.ResultParameterCourse.Resu
             Content.BindingContext = this;
             Courses = courses;
             // A null courses list fails here.
-            List<DateTime> dates = Courses.Select(x => x.ReportDate).ToList();
+            List<DateTime> dates = Courses.Select(x => x.ReportDate.GetValueOrDefault()).ToList();
             // Min and Max throw on an empty sequence, so courses must hold at least one entry. If
             // every report shares a date, both ends of the range come out the same.
-            DateString = DateUtils.ConvertToDate(dates.Min()) + " - " + DateUtils.ConvertToDate(dates.Max());
+            DateString = DateUtils.ToDisplayDate(dates.Min()) + " - " + DateUtils.ToDisplayDate(dates.Max());
             foreach (var course in Courses)
             {
                 sl_Rows.Children.Add(new ParameterCourseRow(course));

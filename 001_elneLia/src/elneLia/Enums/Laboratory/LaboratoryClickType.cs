@@ -1,0 +1,11 @@
+namespace elneLia.Enums.Laboratory
+{
+    /// <summary>
+    /// What opens when a laboratory of the list is tapped.
+    /// </summary>
+    public enum LaboratoryClickType
+    {
+        Detail,
+        Specifications
+    }
+}
