@@ -32,6 +32,7 @@ namespace elneLia.Phone
         IReadOnlyList<Target> _targets = Array.Empty<Target>();
         VisualElement _focused;
         Page _shownMainPage;
+        readonly List<Page> _appeared = new List<Page>();
         bool _started;
         bool _shownScreen;
 
@@ -189,6 +190,8 @@ namespace elneLia.Phone
             var text = "";
             for (var pass = 0; pass < 3; pass++)
             {
+                if (Ui.Invoke(ShowPages))
+                    Settle();
                 text = Ui.Invoke(() => _renderer.Render(out _targets));
                 _shownScreen = true;
                 if (!_renderer.Changed)
@@ -337,13 +340,49 @@ namespace elneLia.Phone
             var page = Application.MainPage;
             if (page == _shownMainPage)
                 return;
-            var old = _shownMainPage;
             _shownMainPage = page;
             _focused = null;
-            if (old != null)
-                ((IPageController)old).SendDisappearing();
-            if (page != null)
+            ShowPages();
+        }
+
+        /// <summary>
+        /// As the page renderers do when their views are attached to and detached from the window: the pages that left
+        /// the screen disappear, the pages new on it appear (a flyout page shows its flyout and its detail, a navigation
+        /// page its top page, a tabbed page its selected tab, a modal page covers the pages under it). True when a page
+        /// appeared. Runs on the UI thread.
+        /// </summary>
+        bool ShowPages()
+        {
+            var onScreen = new List<Page>();
+            void Add(Page page)
+            {
+                if (page == null)
+                    return;
+                onScreen.Add(page);
+                if (page is FlyoutPage flyout)
+                {
+                    Add(flyout.Flyout);
+                    Add(flyout.Detail);
+                }
+                else if (page is NavigationPage navigation)
+                    Add(navigation.CurrentPage);
+                else if (page is TabbedPage tabbed)
+                    Add(tabbed.CurrentPage);
+            }
+            if (_started)
+                Add(Application?.MainPage?.Navigation.ModalStack.LastOrDefault() ?? Application?.MainPage);
+            foreach (var page in _appeared.Where(p => !onScreen.Contains(p)).Reverse().ToList())
+            {
+                _appeared.Remove(page);
+                ((IPageController)page).SendDisappearing();
+            }
+            var appeared = onScreen.Where(p => !_appeared.Contains(p)).ToList();
+            foreach (var page in appeared)
+            {
+                _appeared.Add(page);
                 ((IPageController)page).SendAppearing();
+            }
+            return appeared.Count > 0;
         }
 
         /// <summary>

@@ -21,6 +21,8 @@ using Xamarin.CommunityToolkit.UI.Views;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 using ZXing.Net.Mobile.Forms;
+using elneLia.Components;
+using elneLia.Utils;
 using CarouselView = Xamarin.Forms.CarouselView;
 
 namespace elneLia.Phone.Screen
@@ -28,6 +30,9 @@ namespace elneLia.Phone.Screen
     public sealed class ScreenRenderer
     {
         public const int RowsPerScreen = 12;
+
+        // A row tap reaches ItemTapped also when the list selects nothing.
+        static readonly FieldInfo ItemTapped = typeof(ListView).GetField(nameof(ListView.ItemTapped), BindingFlags.Instance | BindingFlags.NonPublic);
 
         static readonly PropertyInfo IsPlatformEnabled = typeof(VisualElement).GetProperty("IsPlatformEnabled", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
 
@@ -171,6 +176,9 @@ namespace elneLia.Phone.Screen
         {
             if ((bool)IsPlatformEnabled.GetValue(element))
                 return;
+            // A scroll view's renderer answers a ScrollToAsync request once it has scrolled.
+            if (element is ScrollView scrollView)
+                scrollView.ScrollToRequested += (s, e) => ((IScrollViewController)scrollView).SendScrollFinished();
             IsPlatformEnabled.SetValue(element, true);
             Changed = true;
         }
@@ -346,6 +354,9 @@ namespace elneLia.Phone.Screen
                     return;
                 case BoxView _:
                     return;
+                case Xamarin.Forms.Shapes.Ellipse _:
+                    Line(indent, "dot");
+                    return;
                 case ListView list:
                     RenderList(list, indent);
                     return;
@@ -414,6 +425,9 @@ namespace elneLia.Phone.Screen
 
             var state = _lists.GetOrCreateValue(list);
             state.Clamp(rows.Count);
+            // The list renderer tells the view model which flat positions (group headers included) are on the screen.
+            if (list is AppListView appList)
+                appList.VisibleItemInfosRequested = () => VisiblePositions(list, state);
             var canRefresh = list.IsPullToRefreshEnabled && controller.RefreshAllowed && !list.IsRefreshing;
             Line(indent, "list" + Window(state, rows.Count) + (list.IsRefreshing ? " (refreshing)" : ""),
                 rows.Count > RowsPerScreen || canRefresh ? new Target("list") { Scroll = up => ScrollList(list, state, rows.Count, up, canRefresh) } : null);
@@ -437,7 +451,7 @@ namespace elneLia.Phone.Screen
                 var viewOfCell = (cell as ViewCell)?.View;
                 var press = viewOfCell != null ? ShortPressOf(viewOfCell) : null;
                 var rowTap = press ?? (group >= 0 ? () => list.NotifyRowTapped(group, index, cell) : (Action)(() => list.NotifyRowTapped(index, cell)));
-                var rowTarget = cell.IsEnabled && list.SelectionMode != ListViewSelectionMode.None || press != null || viewOfCell != null && LongPressOf(viewOfCell) != null
+                var rowTarget = cell.IsEnabled && (list.SelectionMode != ListViewSelectionMode.None || ItemTapped.GetValue(list) != null) || press != null || viewOfCell != null && LongPressOf(viewOfCell) != null
                     ? new Target("row " + (index + 1)) { Tap = rowTap, LongPress = viewOfCell != null ? LongPressOf(viewOfCell) : null }
                     : null;
                 RenderCell(cell, indent + 1, rowTarget, "row " + (index + 1));
@@ -456,6 +470,14 @@ namespace elneLia.Phone.Screen
 
             if (controller.FooterElement is View footer)
                 RenderView(footer, indent + 1);
+        }
+
+        static IReadOnlyList<VisibleListViewItemInfo> VisiblePositions(ListView list, ListState state)
+        {
+            var templated = ((ITemplatedItemsView<Cell>)list).TemplatedItems;
+            var count = list.IsGroupingEnabled ? Enumerable.Range(0, templated.Count).Sum(g => templated.GetGroup(g).Count + 1) : templated.Count;
+            return Enumerable.Range(state.Offset, Math.Max(0, Math.Min(RowsPerScreen, count - state.Offset)))
+                .Select(position => new VisibleListViewItemInfo(0, position)).ToList();
         }
 
         void ScrollList(ListView list, ListState state, int count, bool up, bool canRefresh)

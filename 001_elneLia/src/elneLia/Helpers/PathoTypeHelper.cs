@@ -5,7 +5,7 @@ namespace elneLia.Helpers
     public static class PathoTypeHelper
     {
         /// <summary>
-        /// Low values arrive as "-1" and "-2", high ones as names. Anything unknown, including
+        /// Levels arrive as names; low ones also as "-1" and "-2". Anything unknown, including
         /// null, maps to Normal.
         /// </summary>
         public static ResultPathoType PathoTypeConverter(string PathoType)
@@ -15,6 +15,8 @@ namespace elneLia.Helpers
                 "Normal" => ResultPathoType.Normal,
                 "High" => ResultPathoType.High,
                 "VeryHigh" => ResultPathoType.VeryHigh,
+                "Low" => ResultPathoType.Low,
+                "VeryLow" => ResultPathoType.VeryLow,
                 "-1" => ResultPathoType.Low,
                 "-2" => ResultPathoType.VeryLow,
                 _ => ResultPathoType.Normal,

@@ -128,6 +128,10 @@ namespace elneLia.Views.Configuration
                 o
                 .Validate(async () =>
                 {
+                    // Clears a wrong-password error left from an earlier attempt before the local
+                    // checks, which count every stored error, so it does not block sending again.
+                    Validator.RemoveError(_currentPasswordIsInvalidError);
+
                     if (!Validate() ||
                         !NewPasswordPolicyValidator.IsValid)
                     {
@@ -135,9 +139,6 @@ namespace elneLia.Views.Configuration
                         return false;
                     }
 
-                    // Clears a wrong-password error left from an earlier attempt before sending
-                    // again.
-                    Validator.RemoveError(_currentPasswordIsInvalidError);
                     return true;
                 })
                 .Operation(op => _authService.ChangePassword(username, CurrentPassword.Value, NewPassword.Value, op.CancellationToken))

@@ -14,7 +14,6 @@ namespace elneLia.Views.Configuration
         public PushSettingsPage() : base(null)
         {
             InitializeComponent();
-            // The switches bind OneWay, so toggling never writes back to the view model.
             BindingContext = _vm = new PushSettingsPageViewModel();
         }
         

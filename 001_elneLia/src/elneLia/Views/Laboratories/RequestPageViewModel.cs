@@ -152,7 +152,7 @@ namespace elneLia.Views.Laboratories
                 // Missing bounds drop out of the join, so only a minimum gives "5 <unit>" without
                 // a dash; with neither bound the age reads as independent.
                 var age = Join(" - ", GetAgeDisplay(range.AgeMinValue, range.AgeMinType), GetAgeDisplay(range.AgeMaxValue, range.AgeMaxType)) ?? AppResources.Independent;
-                var normalText = TestResultValueViewModel.BuildReferenceRangeWithUnitDisplay(range.NormalText, range.MinValue, range.AgeMinValue, range.Unit) ?? "";
+                var normalText = TestResultValueViewModel.BuildReferenceRangeWithUnitDisplay(range.NormalText, range.MinValue, range.MaxValue, range.Unit) ?? "";
 
                 list.Div().TextLine(gender + " (" + age + "): " + normalText);
             }

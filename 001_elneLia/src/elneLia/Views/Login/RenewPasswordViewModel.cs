@@ -75,6 +75,10 @@ namespace elneLia.Views.Login
             return SubmitForm(o => o
                 .Validate(async () =>
                 {
+                    // Clears the "old password wrong" error from an earlier attempt before the
+                    // local checks, which count every stored error, so it does not block the retry.
+                    this.Validator.RemoveError(_currentPasswordIsInvalidError);
+
                     // Submitting fails if any field is invalid or the password policy is unmet,
                     // even when the fields themselves pass.
                     if (!Validate() || !NewPasswordPolicyValidator.IsValid)
@@ -83,9 +87,6 @@ namespace elneLia.Views.Login
                         return false;
                     }
 
-                    // Clears the "old password wrong" error from an earlier attempt once local
-                    // checks pass, so it does not linger on the retry.
-                    this.Validator.RemoveError(_currentPasswordIsInvalidError);
                     return true;
                 })
                 .Operation(op => _authService.ChangePassword(Username, CurrentPassword.Value, NewPassword.Value, op.CancellationToken))

@@ -26,8 +26,8 @@ namespace elneLia.Views.Results.Components
             // them.
             this.ValueText = valueText?.CollapseWhiteSpace();
             this.Unit = unit?.CollapseWhiteSpace();
-            // The level goes through its name and PathoTypeConverter, so it may come out as a
-            // different ResultPathoType than the one passed in.
+            // The level goes through its name and PathoTypeConverter; a name it doesn't know comes
+            // out as Normal.
             this.PathoLevel = PathoTypeHelper.PathoTypeConverter(pathoLevel.ToString());
             // IsPathological is fixed at construction: true for every level except Normal.
             this.IsPathological = this.PathoLevel != ResultPathoType.Normal;

@@ -1,0 +1,45 @@
+using elneLia.Tests.Jobs.Account;
+using elneLia.Tests.Support;
+using Xamarin.Forms;
+using Xunit;
+
+namespace elneLia.Tests.Jobs.Sections
+{
+    /// <summary>
+    /// Job 4: the news: the top card and the list, an article (markdown as HTML when formatted).
+    /// </summary>
+    public class NewsTests
+    {
+        [Fact]
+        public void The_newest_article_is_the_top_card_and_a_formatted_article_is_shown_as_html()
+        {
+            using var server = new ServerStandIn();
+            using var app = SectionSteps.LoggedIn(server);
+
+            var screen = app.OpenFromMenu("News");
+            Assert.Matches("# \\[NewsListPage\\]\\n\\s*list \\(3\\)\\n\\s*\\[1\\] tap area \"12/11/2026\"", screen);
+            Assert.Contains("\"Neue Öffnungszeiten der Probenannahme\"", screen);
+
+            screen = app.Execute("tap 1");
+            Assert.Contains("[NewsDetailsPage]", screen);
+            Assert.Contains("Ab sofort ist unsere Probenannahme auch samstags von 8 bis 14 Uhr geöffnet.", ArticleHtml(app));
+
+            app.Execute("back");
+            screen = app.TapOn("\"Umstellung der Kreatinin-Methode\"");
+            Assert.Contains("[NewsDetailsPage]", screen);
+            var html = ArticleHtml(app);
+            Assert.Contains("<h2", html);
+            Assert.Contains("<strong>1. des kommenden Monats</strong>", html);
+            Assert.DoesNotContain("**", html);
+        }
+
+        /// <summary>The page the web view of the shown article loads.</summary>
+        private static string ArticleHtml(AppSession app) => app.Phone.Ui.Invoke(() =>
+        {
+            Page page = Application.Current.MainPage;
+            while (page is FlyoutPage || page is NavigationPage)
+                page = page is FlyoutPage flyout ? flyout.Detail : ((NavigationPage)page).CurrentPage;
+            return ((HtmlWebViewSource)page.FindByName<WebView>("_webView").Source).Html;
+        });
+    }
+}
