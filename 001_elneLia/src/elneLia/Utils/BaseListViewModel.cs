@@ -42,7 +42,7 @@ namespace elneLia.Utils
         public ListViewScrollDirection ScrollDirection => _paging.GetScrollDirection();
         public int LastPageIndex => (int)Math.Floor(Math.Max(this.Items.Count - 1, 0) / (decimal)this.PageSize);
         public int NextPageIndex => LastPageIndex + 1;
-        public bool IsLastPageReached { get; protected set; }
+        public bool IsLastPageReached { get; protected internal set; }
         public int GetItemPageIndex(int itemIndex) => (int)Math.Floor(itemIndex / (decimal)this.PageSize);
 
         public bool IsEmpty

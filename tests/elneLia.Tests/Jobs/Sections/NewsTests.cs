@@ -1,4 +1,6 @@
 using elneLia.Tests.Jobs.Account;
+using elneLia.Tests.Jobs.Results;
+using System.Text.Json.Nodes;
 using elneLia.Tests.Support;
 using Xamarin.Forms;
 using Xunit;
@@ -31,6 +33,26 @@ namespace elneLia.Tests.Jobs.Sections
             Assert.Contains("<h2", html);
             Assert.Contains("<strong>1. des kommenden Monats</strong>", html);
             Assert.DoesNotContain("**", html);
+        }
+
+        [Fact]
+        public void Scrolling_to_the_end_of_the_news_list_loads_the_next_page()
+        {
+            using var server = AccountSteps.ServerWith(data =>
+            {
+                var news = data["News"].AsArray();
+                for (var i = 0; i < 21; i++)
+                    news.Add(JsonNode.Parse($"{{\"Id\":{100 + i},\"Title\":\"Rundschreiben {i}\",\"Teaser\":\"Teaser {i}\",\"Content\":\"Text {i}\",\"Importance\":\"Normal\",\"IsContentFormatted\":false,\"ShowOnDashboardForm\":false,\"DayOffset\":{-10 - i},\"Author\":\"Labor\"}}"));
+            });
+            using var app = SectionSteps.LoggedIn(server);
+
+            // 25 news: the top card and 9 rows come first; the rows shown ask for the next pages of 10.
+            app.OpenFromMenu("News");
+            var screen = app.Until(s => s.Contains("of 19;"));
+            var list = app.Number("list (");
+            app.Execute($"scroll {list}");
+            screen = app.Until(s => s.Contains("of 24)"));
+            Assert.Contains("\"Rundschreiben 20\"", screen);
         }
 
         /// <summary>The page the web view of the shown article loads.</summary>

@@ -99,6 +99,7 @@ namespace elneLia.Views.News.Overview
                     // The first page is requested with PageSize items; the newest is split off, so
                     // the list shows one fewer (10 fetched, 9 listed).
                     var data = op.Data.ToList();
+                    var isLastPage = data.Count < News.PageSize;
                     if (data.Count > 0)
                     {
                         FirstNews = News.Initialize(data[0]);
@@ -107,6 +108,8 @@ namespace elneLia.Views.News.Overview
                     else
                         FirstNews = null;
                     await News.SetFirstPage(data);
+                    // The list holds one item fewer than was fetched, so the fetched count tells the last page.
+                    News.IsLastPageReached = isLastPage;
                     // Empty only when both the list and FirstNews are empty, since a single item
                     // lands in FirstNews alone.
                     News.IsEmptyDelayed = News.IsEmpty && FirstNews == null;
