@@ -1,5 +1,5 @@
 // Stands in for Microcharts' Chart and LineChart: the entries and settings of a chart. Nothing is drawn here; a
-// renderer reads the entries, and MinValue/MaxValue give the value range.
+// renderer reads the entries.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -24,16 +24,6 @@ namespace Microcharts
         public bool IsAnimated { get; set; } = true;
 
         public TimeSpan AnimationDuration { get; set; } = TimeSpan.FromSeconds(1.5);
-
-        /// <summary>
-        /// The smallest entry value, and at most 0.
-        /// </summary>
-        public float MinValue => Math.Min(0, Entries.Select(e => e.Value).DefaultIfEmpty(0).Min());
-
-        /// <summary>
-        /// The largest entry value, and at least 0.
-        /// </summary>
-        public float MaxValue => Math.Max(0, Entries.Select(e => e.Value).DefaultIfEmpty(0).Max());
     }
 
     public class LineChart : Chart

@@ -23,8 +23,6 @@ namespace PanCardView
         public static readonly BindableProperty SelectedIndexProperty = BindableProperty.Create(nameof(SelectedIndex), typeof(int), typeof(CardsView), 0, BindingMode.TwoWay,
             propertyChanged: (b, o, n) => ((CardsView)b).UpdateCurrentView());
 
-        public static readonly BindableProperty IsCyclicalProperty = BindableProperty.Create(nameof(IsCyclical), typeof(bool), typeof(CardsView), false);
-
         object _shownItem;
         int _shownIndex = -1;
 
@@ -54,25 +52,14 @@ namespace PanCardView
         /// <summary>
         /// Whether moving past the last item comes back to the first.
         /// </summary>
-        public bool IsCyclical
-        {
-            get => (bool)GetValue(IsCyclicalProperty);
-            set => SetValue(IsCyclicalProperty, value);
-        }
+        public bool IsCyclical { get; set; }
 
         public int ItemsCount => ItemsSource?.Cast<object>().Count() ?? 0;
-
-        public object SelectedItem => _shownItem;
 
         /// <summary>
         /// Moves to the next card, as a swipe to the left does.
         /// </summary>
         public void MoveNext() => SelectedIndex = Normalize(SelectedIndex + 1);
-
-        /// <summary>
-        /// Moves to the previous card, as a swipe to the right does.
-        /// </summary>
-        public void MovePrevious() => SelectedIndex = Normalize(SelectedIndex - 1);
 
         int Normalize(int index)
         {
@@ -129,7 +116,7 @@ namespace PanCardView
             Device.BeginInvokeOnMainThread(() =>
             {
                 if (ReferenceEquals(_shownItem, item) && _shownIndex == index)
-                    ItemAppeared?.Invoke(this, new ItemAppearedEventArgs(index, item));
+                    ItemAppeared?.Invoke(this, new ItemAppearedEventArgs(index));
             });
         }
     }

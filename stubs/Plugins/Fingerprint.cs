@@ -37,11 +37,6 @@ namespace Plugin.Fingerprint
         /// </summary>
         public static AuthenticationRequestConfiguration Prompt { get; private set; }
 
-        /// <summary>
-        /// Raised when a prompt opens or closes.
-        /// </summary>
-        public static event EventHandler PromptChanged;
-
         public static void Answer(FingerprintAnswer answer)
         {
             TaskCompletionSource<FingerprintAnswer> pending;
@@ -55,7 +50,6 @@ namespace Plugin.Fingerprint
                 }
                 Close();
             }
-            PromptChanged?.Invoke(null, EventArgs.Empty);
             pending.TrySetResult(answer);
         }
 
@@ -76,7 +70,6 @@ namespace Plugin.Fingerprint
                 Prompt = config;
             }
             replaced?.TrySetResult(FingerprintAnswer.Cancel);
-            PromptChanged?.Invoke(null, EventArgs.Empty);
             cancellationToken.Register(() =>
             {
                 lock (Gate)
@@ -85,7 +78,6 @@ namespace Plugin.Fingerprint
                         return;
                     Close();
                 }
-                PromptChanged?.Invoke(null, EventArgs.Empty);
                 pending.TrySetResult(FingerprintAnswer.Cancel);
             });
             return pending.Task;

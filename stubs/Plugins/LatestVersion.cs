@@ -1,8 +1,7 @@
 // Stands in for Plugin.LatestVersion: the app store. It has no listing of the app and opens nothing; when the app asks it
-// to open the app's store page it counts the request (AppStore.OpenRequests) and raises AppStore.OpenRequested with the
-// store's country code, for the phone stand-in to show.
+// to open the app's store page it raises AppStore.OpenRequested with the store's country code, for the phone stand-in
+// to show.
 using System;
-using System.Threading;
 using System.Threading.Tasks;
 
 namespace Plugin.LatestVersion
@@ -20,21 +19,13 @@ namespace Plugin.LatestVersion
     }
 
     /// <summary>
-    /// What the app asked of the store, for the phone stand-in or a test.
+    /// What the app asked of the store, for the phone stand-in.
     /// </summary>
     public static class AppStore
     {
-        static int _openRequests;
-
-        public static int OpenRequests => Volatile.Read(ref _openRequests);
-
         public static event EventHandler<string> OpenRequested;
 
-        internal static void RequestOpen(string countryCode)
-        {
-            Interlocked.Increment(ref _openRequests);
-            OpenRequested?.Invoke(null, countryCode);
-        }
+        internal static void RequestOpen(string countryCode) => OpenRequested?.Invoke(null, countryCode);
     }
 
     internal sealed class LatestVersionImplementation : ILatestVersion

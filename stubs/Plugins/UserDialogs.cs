@@ -30,18 +30,12 @@ namespace Acr.UserDialogs
         }
 
         /// <summary>
-        /// Raised when a login dialog opens or closes.
-        /// </summary>
-        public static event EventHandler LoginPromptChanged;
-
-        /// <summary>
         /// A new dialog replaces one still open.
         /// </summary>
         internal static void Open(LoginPrompt prompt)
         {
             lock (Gate)
                 _loginPrompt = prompt;
-            LoginPromptChanged?.Invoke(null, EventArgs.Empty);
         }
 
         /// <summary>
@@ -54,9 +48,8 @@ namespace Acr.UserDialogs
                 if (_loginPrompt != prompt)
                     return false;
                 _loginPrompt = null;
+                return true;
             }
-            LoginPromptChanged?.Invoke(null, EventArgs.Empty);
-            return true;
         }
 
         sealed class UserDialogsImplementation : IUserDialogs

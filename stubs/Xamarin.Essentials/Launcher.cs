@@ -1,8 +1,7 @@
 // Stands in for Xamarin.Essentials' Launcher: the phone's other apps. The phone has apps for web pages, phone numbers and
-// mail (http, https, tel, mailto). Opening a URI starts none of them: it is recorded in Opened and raised as UriOpened,
-// for the phone stand-in to show.
+// mail (http, https, tel, mailto). Opening a URI starts none of them: it is raised as UriOpened, for the phone
+// stand-in to show.
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 
@@ -11,18 +10,8 @@ namespace Xamarin.Essentials
     public static class Launcher
     {
         static readonly string[] Schemes = { "http", "https", "tel", "mailto" };
-        static readonly List<Uri> OpenedUris = new List<Uri>();
 
         public static event EventHandler<Uri> UriOpened;
-
-        public static IReadOnlyList<Uri> Opened
-        {
-            get
-            {
-                lock (OpenedUris)
-                    return OpenedUris.ToArray();
-            }
-        }
 
         public static Task<bool> CanOpenAsync(Uri uri) => Task.FromResult(uri.IsAbsoluteUri && Schemes.Contains(uri.Scheme));
 
@@ -30,8 +19,6 @@ namespace Xamarin.Essentials
 
         public static Task OpenAsync(Uri uri)
         {
-            lock (OpenedUris)
-                OpenedUris.Add(uri);
             UriOpened?.Invoke(null, uri);
             return Task.CompletedTask;
         }

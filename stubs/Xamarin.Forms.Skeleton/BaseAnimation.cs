@@ -4,17 +4,11 @@ namespace Xamarin.Forms.Skeleton
 {
     public class BaseAnimation
     {
-        public BaseAnimation(AnimationTypes type, uint interval = 500)
+        public BaseAnimation(AnimationTypes type)
         {
             Type = type;
-            Interval = interval;
         }
 
         public AnimationTypes Type { get; }
-
-        /// <summary>
-        /// Milliseconds for one round of the animation.
-        /// </summary>
-        public uint Interval { get; }
     }
 }

@@ -318,6 +318,17 @@ namespace elneLia.Phone
         }
 
         /// <summary>
+        /// Answers an alert with false (its cancel button), an action sheet with its cancel entry.
+        /// </summary>
+        void CancelDialog(object dialog)
+        {
+            if (dialog is AlertArguments alert)
+                AnswerDialog(alert, false);
+            else if (dialog is ActionSheetArguments sheet)
+                AnswerDialog(sheet, sheet.Cancel);
+        }
+
+        /// <summary>
         /// Moves the input focus to the element (a tap into an entry), as the platform reports it: the old one loses it.
         /// </summary>
         public void Focus(VisualElement element)
@@ -404,15 +415,9 @@ namespace elneLia.Phone
                 FingerprintDevice.Answer(FingerprintAnswer.Cancel);
                 return;
             }
-            var dialog = OpenDialogs.LastOrDefault();
-            if (dialog is AlertArguments alert)
+            if (OpenDialogs.LastOrDefault() is { } dialog)
             {
-                AnswerDialog(alert, false);
-                return;
-            }
-            if (dialog is ActionSheetArguments sheet)
-            {
-                AnswerDialog(sheet, sheet.Cancel);
+                CancelDialog(dialog);
                 return;
             }
             var popup = PopupNavigation.Instance.PopupStack.LastOrDefault();
@@ -528,12 +533,7 @@ namespace elneLia.Phone
                 if (FingerprintDevice.Prompt != null)
                     FingerprintDevice.Answer(FingerprintAnswer.Cancel);
                 foreach (var dialog in OpenDialogs)
-                {
-                    if (dialog is AlertArguments alert)
-                        AnswerDialog(alert, false);
-                    else if (dialog is ActionSheetArguments sheet)
-                        AnswerDialog(sheet, sheet.Cancel);
-                }
+                    CancelDialog(dialog);
             });
             MessagingCenter.Unsubscribe<Page, AlertArguments>(this, "Xamarin.SendAlert");
             MessagingCenter.Unsubscribe<Page, ActionSheetArguments>(this, "Xamarin.ShowActionSheet");

@@ -42,6 +42,10 @@ public sealed partial class Store
     /// <summary>An end at midnight means the whole of that day.</summary>
     private static DateTime EndOf(DateTime end) => end.TimeOfDay == TimeSpan.Zero ? end.AddDays(1).AddTicks(-1) : end;
 
+    /// <summary>Within start and end, where given (the filters of lists, counters and cumulative results).</summary>
+    private static bool InPeriod(DateTime date, DateTime? start, DateTime? end) =>
+        (start == null || date >= start) && (end == null || date <= EndOf(end.Value));
+
     /// <summary>Result type masks: a result matches when its type is among the chosen types (if any) and its kind among the chosen kinds (if any).</summary>
     private static readonly Dictionary<string, string> TypeMasks = new()
     {
@@ -53,12 +57,12 @@ public sealed partial class Store
         ["SpecialistResult"] = "Specialist", ["CollaborativeLaboratoryResult"] = "CollaborativeLaboratory", ["MicrobiologyResult"] = "Microbiology",
     };
 
-    private bool Matches(Result r, ResultFilter f, bool withArea, bool withCategory)
+    private bool Matches(Result r, ResultFilter f, bool withArea)
     {
         var patient = PatientOf(r);
         var types = f.Types.Where(TypeMasks.ContainsKey).Select(t => TypeMasks[t]).ToList();
         var kinds = f.Types.Where(KindMasks.ContainsKey).Select(t => KindMasks[t]).ToList();
-        return (f.Start == null || r.ReportDate >= f.Start) && (f.End == null || r.ReportDate <= EndOf(f.End.Value))
+        return InPeriod(r.ReportDate, f.Start, f.End)
             && (string.IsNullOrEmpty(f.Query) || Contains(r.LabNo, f.Query) || Contains($"{patient.Firstname} {patient.Lastname}", f.Query)
                 || Contains($"{patient.Lastname}, {patient.Firstname}", f.Query) || Contains(SenderName(r.SenderId), f.Query)
                 || Contains(r.SenderReference, f.Query) || Contains(r.Notes, f.Query) || Contains(r.Diagnosis, f.Query))
@@ -71,7 +75,7 @@ public sealed partial class Store
             && (f.LaboratoryIds.Count == 0 || f.LaboratoryIds.Contains(r.LaboratoryId))
             && (f.DoctorIds.Count == 0 || r.DoctorId is { } d && f.DoctorIds.Contains(d))
             && (!withArea || f.Area switch { "Archived" => r.IsArchived, "All" => true, _ => !r.IsArchived })
-            && (!withCategory || f.Category switch
+            && f.Category switch
             {
                 "Favorites" => r.IsFavorite,
                 "New" => !r.IsRead,
@@ -79,7 +83,7 @@ public sealed partial class Store
                 "HighPathological" => IsHighPatho(r),
                 "Urgent" => IsUrgent(r),
                 _ => true,
-            });
+            };
     }
 
     #endregion
@@ -129,7 +133,7 @@ public sealed partial class Store
     public object ResultGetList(Call c)
     {
         var f = FilterOf(c, counter: false);
-        var results = _data.Results.Where(r => Matches(r, f, true, true));
+        var results = _data.Results.Where(r => Matches(r, f, true));
         Func<Result, IComparable> key = c.S("sortColumn") switch
         {
             "LabNo" => r => r.LabNo,
@@ -144,8 +148,8 @@ public sealed partial class Store
     public object ResultGetCounter(Call c)
     {
         var f = FilterOf(c, counter: true);
-        var all = _data.Results.Where(r => Matches(r, f, false, true)).ToList();
-        var inArea = all.Where(r => Matches(r, f, true, true)).ToList();
+        var all = _data.Results.Where(r => Matches(r, f, false)).ToList();
+        var inArea = all.Where(r => Matches(r, f, true)).ToList();
         int Count(Func<Result, bool> p) => inArea.Count(p);
         return new
         {
@@ -321,7 +325,7 @@ public sealed partial class Store
         var requestIdents = c.Strings("requestIdents");
         bool Wanted(Value v) => requestIdents.Count == 0 || requestIdents.Contains(Test(v.Test).RequestIdent);
         var results = ResultsOfPatient(result.PatientId)
-            .Where(r => (start == null || r.ReportDate >= start) && (end == null || r.ReportDate <= EndOf(end.Value)) && r.Values.Any(Wanted))
+            .Where(r => InPeriod(r.ReportDate, start, end) && r.Values.Any(Wanted))
             .OrderByDescending(r => r.ReportDate).ToList();
         var tests = results.SelectMany(r => r.Values).Where(Wanted).Select(v => v.Test).Distinct()
             .Select(Test).OrderBy(t => _data.Tests.IndexOf(t)).ToList();

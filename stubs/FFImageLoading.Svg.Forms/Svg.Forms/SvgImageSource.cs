@@ -1,4 +1,5 @@
-// Stands in for FFImageLoading.Svg.Forms' SvgImageSource: an SVG image source with the size to draw the vector at.
+// Stands in for FFImageLoading.Svg.Forms' SvgImageSource: an SVG image source read from another image source. Nothing
+// draws it, so the size to draw the vector at is not kept.
 using Xamarin.Forms;
 
 namespace FFImageLoading.Svg.Forms
@@ -8,21 +9,12 @@ namespace FFImageLoading.Svg.Forms
         public SvgImageSource(ImageSource imageSource, double vectorWidth, double vectorHeight, bool useDipUnits)
         {
             ImageSource = imageSource;
-            VectorWidth = vectorWidth;
-            VectorHeight = vectorHeight;
-            UseDipUnits = useDipUnits;
         }
 
         /// <summary>
         /// Where the SVG document is read from.
         /// </summary>
         public ImageSource ImageSource { get; }
-
-        public double VectorWidth { get; }
-
-        public double VectorHeight { get; }
-
-        public bool UseDipUnits { get; }
 
         public override bool IsEmpty => ImageSource == null || ImageSource.IsEmpty;
     }

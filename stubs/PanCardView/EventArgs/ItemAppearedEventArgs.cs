@@ -3,14 +3,11 @@ namespace PanCardView.EventArgs
 {
     public class ItemAppearedEventArgs : System.EventArgs
     {
-        public ItemAppearedEventArgs(int index, object item)
+        public ItemAppearedEventArgs(int index)
         {
             Index = index;
-            Item = item;
         }
 
         public int Index { get; }
-
-        public object Item { get; }
     }
 }

@@ -1,8 +1,6 @@
 // Stands in for Rg.Plugins.Popup's IPopupNavigation: the popup stack above the app's pages.
-using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using Rg.Plugins.Popup.Events;
 using Rg.Plugins.Popup.Pages;
 
 namespace Rg.Plugins.Popup.Contracts
@@ -10,17 +8,7 @@ namespace Rg.Plugins.Popup.Contracts
     public interface IPopupNavigation
     {
         /// <summary>
-        /// After a popup was put on the stack and has appeared; the renderer shows it from here on.
-        /// </summary>
-        event EventHandler<PopupNavigationEventArgs> Pushed;
-
-        /// <summary>
-        /// After a popup was taken off the stack and has disappeared.
-        /// </summary>
-        event EventHandler<PopupNavigationEventArgs> Popped;
-
-        /// <summary>
-        /// The shown popups, the top one last.
+        /// The shown popups, the top one last; the renderer shows them from here.
         /// </summary>
         IReadOnlyList<PopupPage> PopupStack { get; }
 

@@ -1,6 +1,5 @@
 // Stands in for Rg.Plugins.Popup's PopupPage: a ContentPage shown above the current page through PopupNavigation.
 // A tap on the dimmed background reaches it through SendBackgroundClick, as the phone's renderer sends it.
-using System;
 using System.Linq;
 using System.Threading.Tasks;
 using Rg.Plugins.Popup.Animations;
@@ -41,16 +40,12 @@ namespace Rg.Plugins.Popup.Pages
             set => SetValue(HasKeyboardOffsetProperty, value);
         }
 
-        public event EventHandler BackgroundClicked;
-
         /// <summary>
         /// Called by the renderer when the background around the popup is tapped. Removes the popup when
         /// OnBackgroundClicked answers true; returns that answer.
         /// </summary>
         public async Task<bool> SendBackgroundClick()
         {
-            BackgroundClicked?.Invoke(this, EventArgs.Empty);
-
             var close = OnBackgroundClicked();
             if (close && PopupNavigation.Instance.PopupStack.Contains(this))
                 await PopupNavigation.Instance.RemovePageAsync(this);

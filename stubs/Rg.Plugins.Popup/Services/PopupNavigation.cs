@@ -1,12 +1,11 @@
 // Stands in for Rg.Plugins.Popup's PopupNavigation: one popup stack for the app. A pushed popup gets the running
 // Application as its parent (so resource lookups reach App.xaml) and Appearing; a removed one gets Disappearing.
-// Pushed and Popped tell the renderer what to show.
+// PopupStack tells the renderer what to show.
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Rg.Plugins.Popup.Contracts;
-using Rg.Plugins.Popup.Events;
 using Rg.Plugins.Popup.Pages;
 using Xamarin.Forms;
 
@@ -21,10 +20,6 @@ namespace Rg.Plugins.Popup.Services
     {
         readonly object _lock = new object();
         readonly List<PopupPage> _stack = new List<PopupPage>();
-
-        public event EventHandler<PopupNavigationEventArgs> Pushed;
-
-        public event EventHandler<PopupNavigationEventArgs> Popped;
 
         public IReadOnlyList<PopupPage> PopupStack
         {
@@ -51,7 +46,6 @@ namespace Rg.Plugins.Popup.Services
                 page.Parent = Application.Current;
 
             ((IPageController)page).SendAppearing();
-            Pushed?.Invoke(this, new PopupNavigationEventArgs(page, animate));
 
             return Task.CompletedTask;
         }
@@ -93,7 +87,6 @@ namespace Rg.Plugins.Popup.Services
             }
 
             ((IPageController)page).SendDisappearing();
-            Popped?.Invoke(this, new PopupNavigationEventArgs(page, animate));
 
             return Task.CompletedTask;
         }

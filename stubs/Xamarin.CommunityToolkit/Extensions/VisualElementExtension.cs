@@ -12,6 +12,6 @@ namespace Xamarin.CommunityToolkit.Extensions
         /// Shows the snackbar; the task ends when it closes, true when one of its actions was tapped.
         /// </summary>
         public static Task<bool> DisplaySnackBarAsync(this VisualElement visualElement, SnackBarOptions snackBarOptions)
-            => SnackBars.Show(visualElement, snackBarOptions).Result;
+            => SnackBars.Show(snackBarOptions).Result;
     }
 }

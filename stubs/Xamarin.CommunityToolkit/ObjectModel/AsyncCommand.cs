@@ -9,37 +9,32 @@ namespace Xamarin.CommunityToolkit.ObjectModel
     public abstract class BaseAsyncCommand : ICommand
     {
         readonly Func<object, bool> _canExecute;
+        readonly bool _allowsMultipleExecutions;
         int _executionCount;
 
         protected BaseAsyncCommand(Func<object, bool> canExecute, bool allowsMultipleExecutions)
         {
             _canExecute = canExecute ?? (_ => true);
-            AllowsMultipleExecutions = allowsMultipleExecutions;
+            _allowsMultipleExecutions = allowsMultipleExecutions;
         }
 
         public event EventHandler CanExecuteChanged;
 
-        public bool AllowsMultipleExecutions { get; }
-
-        public bool IsExecuting => _executionCount > 0;
-
         public bool CanExecute(object parameter)
-            => (AllowsMultipleExecutions || !IsExecuting) && _canExecute(parameter);
-
-        public void RaiseCanExecuteChanged() => CanExecuteChanged?.Invoke(this, EventArgs.Empty);
+            => (_allowsMultipleExecutions || _executionCount == 0) && _canExecute(parameter);
 
         protected async Task RunAsync(Func<Task> execute)
         {
-            if (++_executionCount == 1 && !AllowsMultipleExecutions)
-                RaiseCanExecuteChanged();
+            if (++_executionCount == 1 && !_allowsMultipleExecutions)
+                CanExecuteChanged?.Invoke(this, EventArgs.Empty);
             try
             {
                 await execute();
             }
             finally
             {
-                if (--_executionCount == 0 && !AllowsMultipleExecutions)
-                    RaiseCanExecuteChanged();
+                if (--_executionCount == 0 && !_allowsMultipleExecutions)
+                    CanExecuteChanged?.Invoke(this, EventArgs.Empty);
             }
         }
 
@@ -58,14 +53,7 @@ namespace Xamarin.CommunityToolkit.ObjectModel
             _execute = execute ?? throw new ArgumentNullException(nameof(execute));
         }
 
-        public AsyncCommand(Func<Task> execute, Func<bool> canExecute, bool allowsMultipleExecutions = true)
-            : this(execute, _ => canExecute(), allowsMultipleExecutions)
-        {
-        }
-
-        public Task ExecuteAsync() => RunAsync(_execute);
-
-        protected override Task ExecuteCoreAsync(object parameter) => ExecuteAsync();
+        protected override Task ExecuteCoreAsync(object parameter) => RunAsync(_execute);
     }
 
     public class AsyncCommand<T> : BaseAsyncCommand
@@ -83,14 +71,12 @@ namespace Xamarin.CommunityToolkit.ObjectModel
         {
         }
 
-        public Task ExecuteAsync(T parameter) => RunAsync(() => _execute(parameter));
-
         protected override Task ExecuteCoreAsync(object parameter)
         {
             if (parameter is T value)
-                return ExecuteAsync(value);
+                return RunAsync(() => _execute(value));
             if (parameter == null && default(T) == null)
-                return ExecuteAsync(default);
+                return RunAsync(() => _execute(default));
 
             throw new InvalidCastException($"The command parameter is a {parameter?.GetType().FullName ?? "null"}, not a {typeof(T).FullName}.");
         }

@@ -16,9 +16,6 @@ namespace Xamarin.CommunityToolkit.UI.Views
         public static readonly BindableProperty IsExpandedProperty = BindableProperty.Create(nameof(IsExpanded), typeof(bool), typeof(Expander), false, BindingMode.TwoWay,
             propertyChanged: (b, o, n) => ((Expander)b).OnIsExpandedChanged((bool)n));
 
-        public static readonly BindableProperty DirectionProperty = BindableProperty.Create(nameof(Direction), typeof(ExpandDirection), typeof(Expander), ExpandDirection.Down,
-            propertyChanged: (b, o, n) => ((Expander)b).Arrange());
-
         static readonly BindablePropertyKey StatePropertyKey = BindableProperty.CreateReadOnly(nameof(State), typeof(ExpandState), typeof(Expander), ExpandState.Collapsed);
 
         public static readonly BindableProperty StateProperty = StatePropertyKey.BindableProperty;
@@ -50,12 +47,6 @@ namespace Xamarin.CommunityToolkit.UI.Views
             set => SetValue(IsExpandedProperty, value);
         }
 
-        public ExpandDirection Direction
-        {
-            get => (ExpandDirection)GetValue(DirectionProperty);
-            set => SetValue(DirectionProperty, value);
-        }
-
         public ExpandState State
         {
             get => (ExpandState)GetValue(StateProperty);
@@ -85,24 +76,15 @@ namespace Xamarin.CommunityToolkit.UI.Views
         }
 
         /// <summary>
-        /// Puts the header and the content in the order and orientation the direction asks for.
+        /// Puts the header above the content (the content opens downwards).
         /// </summary>
         void Arrange()
         {
-            var direction = Direction;
-            Orientation = direction == ExpandDirection.Left || direction == ExpandDirection.Right
-                ? StackOrientation.Horizontal
-                : StackOrientation.Vertical;
-
-            var headerFirst = direction == ExpandDirection.Down || direction == ExpandDirection.Right;
-            var first = headerFirst ? Header : Content;
-            var second = headerFirst ? Content : Header;
-
             Children.Clear();
-            if (first != null)
-                Children.Add(first);
-            if (second != null)
-                Children.Add(second);
+            if (Header != null)
+                Children.Add(Header);
+            if (Content != null)
+                Children.Add(Content);
         }
     }
 }

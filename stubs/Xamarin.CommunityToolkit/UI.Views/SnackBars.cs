@@ -1,12 +1,10 @@
 // Stands in for the screen Xamarin.CommunityToolkit draws its snackbars on: the snackbars shown now, for a renderer
 // to show and to tap an action on. A snackbar closes when an action was tapped (result true), when it is dismissed
 // or when its duration has passed (result false).
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Xamarin.CommunityToolkit.UI.Views.Options;
-using Xamarin.Forms;
 
 namespace Xamarin.CommunityToolkit.UI.Views
 {
@@ -14,10 +12,6 @@ namespace Xamarin.CommunityToolkit.UI.Views
     {
         static readonly object Lock = new object();
         static readonly List<ShownSnackBar> Current = new List<ShownSnackBar>();
-
-        public static event EventHandler<ShownSnackBar> Opened;
-
-        public static event EventHandler<ShownSnackBar> Closed;
 
         /// <summary>
         /// The open snackbars, the newest last.
@@ -31,12 +25,11 @@ namespace Xamarin.CommunityToolkit.UI.Views
             }
         }
 
-        internal static ShownSnackBar Show(VisualElement anchor, SnackBarOptions options)
+        internal static ShownSnackBar Show(SnackBarOptions options)
         {
-            var snackBar = new ShownSnackBar(anchor, options);
+            var snackBar = new ShownSnackBar(options);
             lock (Lock)
                 Current.Add(snackBar);
-            Opened?.Invoke(null, snackBar);
 
             _ = Task.Delay(options.Duration).ContinueWith(_ => snackBar.Dismiss(), TaskScheduler.Default);
 
@@ -46,12 +39,7 @@ namespace Xamarin.CommunityToolkit.UI.Views
         internal static bool Close(ShownSnackBar snackBar)
         {
             lock (Lock)
-            {
-                if (!Current.Remove(snackBar))
-                    return false;
-            }
-            Closed?.Invoke(null, snackBar);
-            return true;
+                return Current.Remove(snackBar);
         }
     }
 
@@ -59,21 +47,13 @@ namespace Xamarin.CommunityToolkit.UI.Views
     {
         readonly TaskCompletionSource<bool> _result = new TaskCompletionSource<bool>(TaskCreationOptions.RunContinuationsAsynchronously);
 
-        internal ShownSnackBar(VisualElement anchor, SnackBarOptions options)
+        internal ShownSnackBar(SnackBarOptions options)
         {
-            Anchor = anchor;
-            Options = options;
+            Message = options.MessageOptions?.Message;
             Actions = (options.Actions ?? Enumerable.Empty<SnackBarActionOptions>()).ToList();
         }
 
-        /// <summary>
-        /// The element the snackbar was shown from.
-        /// </summary>
-        public VisualElement Anchor { get; }
-
-        public SnackBarOptions Options { get; }
-
-        public string Message => Options.MessageOptions?.Message;
+        public string Message { get; }
 
         public IReadOnlyList<SnackBarActionOptions> Actions { get; }
 

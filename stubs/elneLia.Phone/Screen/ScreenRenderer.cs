@@ -99,7 +99,7 @@ namespace elneLia.Phone.Screen
                 FitToScreen(popup);
                 Line(0, "== popup " + PageName(popup));
                 Line(1, "outside the popup" + (popup.CloseWhenBackgroundIsClicked ? " (closes it)" : ""),
-                    new Target("outside the popup") { Tap = () => _ = popup.SendBackgroundClick() });
+                    new Target("outside the popup") { Tap = async () => await popup.SendBackgroundClick() });
                 RenderPage(popup, 1);
             }
 
@@ -108,7 +108,7 @@ namespace elneLia.Phone.Screen
             {
                 Line(0, "== snackbar " + Q(snackBar.Message));
                 foreach (var action in snackBar.Actions)
-                    Line(1, "action " + Q(action.Text), new Target("snackbar action " + action.Text) { Tap = () => _ = snackBar.InvokeActionAsync(action) });
+                    Line(1, "action " + Q(action.Text), new Target("snackbar action " + action.Text) { Tap = async () => await snackBar.InvokeActionAsync(action) });
             }
 
             for (var i = 0; i < dialogs.Count; i++)
@@ -748,8 +748,7 @@ namespace elneLia.Phone.Screen
                 case FontImageSource font:
                     return "glyph " + Q(font.Glyph);
                 default:
-                    var name = source.GetType().GetProperty("Name")?.GetValue(source) ?? source.GetType().GetProperty("Source")?.GetValue(source);
-                    return name?.ToString() ?? source.GetType().Name;
+                    return source.GetType().Name;
             }
         }
 

@@ -3,6 +3,7 @@ using System.Linq;
 using elneLia.Components;
 using elneLia.Services;
 using fenlaNex.Web.Api.V3.Models;
+using elneLia.Tests.Support;
 using Xunit;
 
 namespace elneLia.Tests.Rules

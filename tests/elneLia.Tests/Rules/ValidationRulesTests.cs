@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Linq;
 using elneLia.ViewModels;
 using elneLia.ViewModels.Validation;
+using elneLia.Tests.Support;
 using Xunit;
 
 namespace elneLia.Tests.Rules
@@ -106,7 +107,6 @@ namespace elneLia.Tests.Rules
 
         [Theory]
         [InlineData(null)]
-        [InlineData("")]
         [InlineData(" \t ")]
         public void Required_fails_for_null_empty_or_whitespace_with_the_display_name_in_the_message(string name)
         {

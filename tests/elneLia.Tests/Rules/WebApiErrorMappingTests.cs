@@ -2,12 +2,11 @@ using System;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
-using System.Net.Sockets;
-using System.Text;
 using System.Threading.Tasks;
 using elneLia.Exceptions;
 using elneLia.Services;
 using elneLia.Services.Core;
+using elneLia.Tests.Support;
 using fenlaNex.Web.Api.V3;
 using fenlaNex.Web.Api.V3.Models;
 using Microsoft.Rest;
@@ -64,7 +63,7 @@ namespace elneLia.Tests.Rules
 
         private static async Task<UserNotifiableHttpException> Failure(string call, int status, string reasonPhrase, string body = "")
         {
-            using var server = new OneShotServer(status, reasonPhrase, body);
+            using var server = new FixedAnswerServer(status, reasonPhrase, body);
             return await Assert.ThrowsAsync<UserNotifiableHttpException>(() => Call(call, server.BaseUri));
         }
 
@@ -135,7 +134,7 @@ namespace elneLia.Tests.Rules
         [InlineData(204)]
         public async Task A_call_without_an_answer_body_succeeds_on_200_and_204(int status)
         {
-            using var server = new OneShotServer(status, "OK", "");
+            using var server = new FixedAnswerServer(status, "OK", "");
 
             await Call("ResetPassword", server.BaseUri);
 
@@ -147,7 +146,7 @@ namespace elneLia.Tests.Rules
         [InlineData(NetworkAccess.Local)]
         public async Task Without_internet_access_a_call_fails_with_the_no_connection_message(NetworkAccess access)
         {
-            using var server = new OneShotServer(204, "No Content", "");
+            using var server = new FixedAnswerServer(204, "No Content", "");
             Connectivity.NetworkAccess = access;
 
             var e = await Assert.ThrowsAsync<NoInternetConnectionException>(() => Call("ResetPassword", server.BaseUri));
@@ -158,68 +157,12 @@ namespace elneLia.Tests.Rules
         [Fact]
         public async Task A_call_that_reaches_no_server_fails_with_the_unknown_error_text()
         {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            var closed = new Uri($"http://127.0.0.1:{((IPEndPoint)probe.LocalEndpoint).Port}/");
-            probe.Stop();
+            var closed = new Uri($"http://127.0.0.1:{ServerStandIn.FreePort()}/");
 
             var e = await Assert.ThrowsAsync<UserNotifiableException>(() => Call("ResetPassword", closed));
 
             Assert.Equal(AppText.Of("Api_UnknownError"), e.Message);
             Assert.IsType<HttpRequestException>(e.InnerException);
-        }
-
-        /// <summary>
-        /// Answers every request with the given status, reason phrase and body, and counts them.
-        /// </summary>
-        private sealed class OneShotServer : IDisposable
-        {
-            private readonly HttpListener _listener = new HttpListener();
-
-            public OneShotServer(int status, string reasonPhrase, string body)
-            {
-                var probe = new TcpListener(IPAddress.Loopback, 0);
-                probe.Start();
-                BaseUri = new Uri($"http://127.0.0.1:{((IPEndPoint)probe.LocalEndpoint).Port}/");
-                probe.Stop();
-                _listener.Prefixes.Add(BaseUri.ToString());
-                _listener.Start();
-                Received = AnswerAsync(status, reasonPhrase, body);
-            }
-
-            public Uri BaseUri { get; }
-
-            /// <summary>Runs until the server is disposed.</summary>
-            public Task Received { get; }
-
-            public int Requests { get; private set; }
-
-            private async Task AnswerAsync(int status, string reasonPhrase, string body)
-            {
-                var bytes = Encoding.UTF8.GetBytes(body);
-                while (true)
-                {
-                    HttpListenerContext context;
-                    try
-                    {
-                        context = await _listener.GetContextAsync();
-                    }
-                    catch (Exception) when (!_listener.IsListening)
-                    {
-                        return;
-                    }
-                    Requests++;
-                    context.Response.StatusCode = status;
-                    context.Response.StatusDescription = reasonPhrase;
-                    if (bytes.Length > 0)
-                        context.Response.ContentType = "application/json; charset=utf-8";
-                    context.Response.ContentLength64 = bytes.Length;
-                    await context.Response.OutputStream.WriteAsync(bytes);
-                    context.Response.Close();
-                }
-            }
-
-            public void Dispose() => _listener.Close();
         }
     }
 }

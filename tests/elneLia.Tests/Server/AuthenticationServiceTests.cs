@@ -1,5 +1,3 @@
-using System.Net;
-using System.Resources;
 using System.Threading.Tasks;
 using elneLia.Services;
 using elneLia.Services.Core;
@@ -36,24 +34,5 @@ namespace elneLia.Tests.Server
             await service.Logout();
             Assert.False(service.IsLoggedIn);
         }
-
-        [Fact]
-        public async Task A_wrong_password_gives_the_apps_message_for_invalid_credentials_and_no_token()
-        {
-            using var server = new ServerStandIn();
-            using var app = new AppSession(server);
-            var service = AuthenticationService.Instance;
-
-            var error = await Assert.ThrowsAsync<UserNotifiableHttpException>(() => service.Login("arzt", "Praxis2023"));
-
-            Assert.Equal(HttpStatusCode.Unauthorized, error.StatusCode);
-            Assert.Equal(ApiErrorCode.InvalidUsernameOrPassword, error.ErrorCode);
-            Assert.Equal(AppText("InvalidUsernameOrPassword"), error.Message);
-            Assert.False(service.IsLoggedIn);
-        }
-
-        /// <summary>The app's text (its resources are internal).</summary>
-        private static string AppText(string name)
-            => new ResourceManager("elneLia.Resources.AppResources", typeof(App).Assembly).GetString(name);
     }
 }

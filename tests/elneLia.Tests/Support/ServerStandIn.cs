@@ -17,10 +17,7 @@ namespace elneLia.Tests.Support
 
         public ServerStandIn()
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            Port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
+            Port = FreePort();
 
             // Beside the tests' own output: bin/<configuration>/net10.0 of the server project, or, with --artifacts-path,
             // artifacts/bin/fenlaNex.Server/<configuration>.
@@ -60,6 +57,16 @@ namespace elneLia.Tests.Support
 
         /// <summary>The base address, as FENLANEX_API_URL takes it.</summary>
         public string Url => $"http://127.0.0.1:{Port}/";
+
+        /// <summary>A loopback port nothing listens on.</summary>
+        public static int FreePort()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            var port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            return port;
+        }
 
         public static string RepositoryRoot
         {

@@ -16,11 +16,6 @@ namespace elneLia.Phone.Start.Services
 
         public bool AreScreenshotsEnabled { get; set; }
 
-        /// <summary>
-        /// Whether the window is secure now.
-        /// </summary>
-        public bool IsSecure => _secure == true;
-
         public void SetSecurityScreenEnabled(bool enabled)
         {
             if (_secure == enabled)

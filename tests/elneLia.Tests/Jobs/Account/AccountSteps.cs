@@ -48,6 +48,14 @@ namespace elneLia.Tests.Jobs.Account
             return app;
         }
 
+        /// <summary>The app on a new device (or the given one), logged in as arzt.</summary>
+        public static AppSession LoggedIn(ServerStandIn server, string deviceFolder = null)
+        {
+            var app = StartAtLogin(server, deviceFolder);
+            app.LogIn("arzt", "Praxis2024");
+            return app;
+        }
+
         public static string Tap(this AppSession app, string text) => app.Run($"tap {app.Number(text)}");
 
         /// <summary>
@@ -81,16 +89,31 @@ namespace elneLia.Tests.Jobs.Account
             var screen = app.Screen();
             if (!screen.Contains("≡ menu (open)"))
                 screen = app.Execute("menu");
+            return app.Run($"tap {ElementOf(screen, line => line.Trim() == $"\"{label}\"")}");
+        }
+
+        /// <summary>
+        /// Taps the element a line of the screen belongs to: the nearest numbered line at or above the first line that
+        /// holds the text (a list row above its texts).
+        /// </summary>
+        public static string TapOn(this AppSession app, string text) => app.Execute($"tap {ElementOf(app.Screen(), line => line.Contains(text))}");
+
+        /// <summary>Long-presses the element a line of the screen belongs to, as TapOn finds it.</summary>
+        public static string LongPressOn(this AppSession app, string text) => app.Execute($"long {ElementOf(app.Screen(), line => line.Contains(text))}");
+
+        /// <summary>The number of the nearest numbered line at or above the first line that is sought.</summary>
+        private static int ElementOf(string screen, Func<string, bool> sought)
+        {
             var number = -1;
             foreach (var line in screen.Split('\n'))
             {
                 var match = Regex.Match(line, @"^\s*\[(\d+)\]");
                 if (match.Success)
                     number = int.Parse(match.Groups[1].Value);
-                if (line.Trim() == $"\"{label}\"" && number > 0)
-                    return app.Run($"tap {number}");
+                if (sought(line) && number > 0)
+                    return number;
             }
-            throw new InvalidOperationException($"no menu entry \"{label}\" on the screen:\n{screen}");
+            throw new InvalidOperationException($"no element for the line sought on the screen:\n{screen}");
         }
 
         public static string LogIn(this AppSession app, string username, string password)

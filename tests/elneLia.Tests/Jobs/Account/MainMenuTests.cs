@@ -13,8 +13,7 @@ namespace elneLia.Tests.Jobs.Account
         public void Each_entry_opens_its_section_and_logout_returns_to_the_login_page()
         {
             using var server = new ServerStandIn();
-            using var app = AccountSteps.StartAtLogin(server);
-            app.LogIn("arzt", "Praxis2024");
+            using var app = AccountSteps.LoggedIn(server);
 
             foreach (var (group, entry, shown) in new[]
             {

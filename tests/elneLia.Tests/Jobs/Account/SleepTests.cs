@@ -15,8 +15,7 @@ namespace elneLia.Tests.Jobs.Account
         public void After_the_delay_in_the_background_the_app_shows_the_login_page()
         {
             using var server = new ServerStandIn();
-            using var app = AccountSteps.StartAtLogin(server);
-            app.LogIn("arzt", "Praxis2024");
+            using var app = AccountSteps.LoggedIn(server);
 
             SetLogoutDelay(TimeSpan.FromSeconds(1));
             app.Execute("sleep");
@@ -31,8 +30,7 @@ namespace elneLia.Tests.Jobs.Account
         public void Resuming_in_time_keeps_the_session_and_the_next_sleep_waits_the_default_delay_again()
         {
             using var server = new ServerStandIn();
-            using var app = AccountSteps.StartAtLogin(server);
-            app.LogIn("arzt", "Praxis2024");
+            using var app = AccountSteps.LoggedIn(server);
 
             SetLogoutDelay(TimeSpan.FromSeconds(2));
             app.Execute("sleep");

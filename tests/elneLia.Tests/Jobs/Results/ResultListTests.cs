@@ -1,6 +1,5 @@
 using System.Linq;
 using elneLia.Tests.Jobs.Account;
-using elneLia.Tests.Jobs.Sections;
 using elneLia.Tests.Support;
 using elneLia.Utils;
 using Xamarin.Essentials;

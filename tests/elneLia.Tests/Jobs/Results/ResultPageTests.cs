@@ -1,7 +1,6 @@
 using System.Linq;
 using System.Text.RegularExpressions;
 using elneLia.Tests.Jobs.Account;
-using elneLia.Tests.Jobs.Sections;
 using elneLia.Tests.Support;
 using Xunit;
 

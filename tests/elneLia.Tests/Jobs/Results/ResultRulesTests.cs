@@ -1,6 +1,5 @@
 using elneLia.Helpers;
 using elneLia.Tests.Jobs.Account;
-using elneLia.Tests.Jobs.Sections;
 using elneLia.Tests.Support;
 using fenlaNex.Web.Api.V3.Models;
 using Xunit;

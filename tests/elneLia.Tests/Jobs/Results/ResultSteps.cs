@@ -7,7 +7,6 @@ using System.Text.Json.Nodes;
 using System.Text.RegularExpressions;
 using System.Threading;
 using elneLia.Tests.Jobs.Account;
-using elneLia.Tests.Jobs.Sections;
 using elneLia.Tests.Support;
 using elneLia.ViewModels;
 using Xamarin.Forms;
@@ -22,7 +21,7 @@ namespace elneLia.Tests.Jobs.Results
         /// <summary>The app on a new device, logged in as arzt, on the loaded result list of today.</summary>
         public static AppSession LoggedIn(ServerStandIn server)
         {
-            var app = SectionSteps.LoggedIn(server);
+            var app = AccountSteps.LoggedIn(server);
             app.Loaded();
             return app;
         }
@@ -83,20 +82,6 @@ namespace elneLia.Tests.Jobs.Results
         public static List<int> TitleButtons(string screen)
             => Regex.Matches(screen.Substring(0, screen.IndexOf("# [ResultListPage]")), @"^\[(\d+)\] (tap area|"")", RegexOptions.Multiline)
                 .Select(m => int.Parse(m.Groups[1].Value)).ToList();
-
-        /// <summary>Long-presses the element a line of the screen belongs to (a list row above its texts).</summary>
-        public static string LongPressOn(this AppSession app, string text)
-        {
-            var number = -1;
-            foreach (var line in app.Screen().Split('\n'))
-            {
-                if (Regex.Match(line, @"^\s*\[(\d+)\]") is { Success: true } match)
-                    number = int.Parse(match.Groups[1].Value);
-                if (line.Contains(text) && number > 0)
-                    return app.Execute($"long {number}");
-            }
-            throw new InvalidOperationException($"no element with \"{text}\" on the screen");
-        }
 
         /// <summary>An operation of the server's API called as another device of the same user would call it.</summary>
         public static void CallServer(ServerStandIn server, string operation)

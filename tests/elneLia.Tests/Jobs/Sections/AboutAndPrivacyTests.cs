@@ -13,7 +13,7 @@ namespace elneLia.Tests.Jobs.Sections
         public void About_shows_the_version_and_the_privacy_policy_opens_its_link()
         {
             using var server = new ServerStandIn();
-            using var app = SectionSteps.LoggedIn(server);
+            using var app = AccountSteps.LoggedIn(server);
             app.OpenFromMenu("Help");
 
             var screen = app.OpenFromMenu("About");

@@ -13,7 +13,7 @@ namespace elneLia.Tests.Jobs.Sections
         public void Tapping_a_question_shows_its_answer()
         {
             using var server = new ServerStandIn();
-            using var app = SectionSteps.LoggedIn(server);
+            using var app = AccountSteps.LoggedIn(server);
             app.OpenFromMenu("Help");
 
             var screen = app.OpenFromMenu("FAQ");

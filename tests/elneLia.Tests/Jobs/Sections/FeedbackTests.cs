@@ -14,7 +14,7 @@ namespace elneLia.Tests.Jobs.Sections
         public void Stars_and_a_comment_are_sent_then_more_feedback_or_back_to_the_results()
         {
             using var server = new ServerStandIn();
-            using var app = SectionSteps.LoggedIn(server);
+            using var app = AccountSteps.LoggedIn(server);
             app.OpenFromMenu("Help");
             var screen = app.OpenFromMenu("Feedback");
             Assert.Contains("\"How do you rate the app?\"", screen);
@@ -43,7 +43,7 @@ namespace elneLia.Tests.Jobs.Sections
         public void Without_the_permission_to_view_results_close_goes_back_to_the_laboratories()
         {
             using var server = AccountSteps.ServerWith(data => data["Users"][0]["UserPermissions"] = new JsonArray("Results_Index"));
-            using var app = SectionSteps.LoggedIn(server);
+            using var app = AccountSteps.LoggedIn(server);
             app.OpenFromMenu("Help");
             app.OpenFromMenu("Feedback");
             app.Execute("tap 5");

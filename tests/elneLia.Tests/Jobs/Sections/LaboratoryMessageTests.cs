@@ -16,7 +16,7 @@ namespace elneLia.Tests.Jobs.Sections
         public void A_reply_and_a_new_message_are_stored_and_shown_after()
         {
             using var server = new ServerStandIn();
-            using var app = SectionSteps.LoggedIn(server);
+            using var app = AccountSteps.LoggedIn(server);
             app.OpenFromMenu("Laboratories");
             app.TapOn("\"Labor Dr. Rhein & Kollegen\"");
 
@@ -65,7 +65,7 @@ namespace elneLia.Tests.Jobs.Sections
         public void A_new_message_with_empty_fields_is_not_sent()
         {
             using var server = new ServerStandIn();
-            using var app = SectionSteps.LoggedIn(server);
+            using var app = AccountSteps.LoggedIn(server);
             app.OpenFromMenu("Laboratories");
             app.TapOn("\"Labor Dr. Rhein & Kollegen\"");
             app.Tap("tab \"Messages\"");

@@ -15,7 +15,7 @@ namespace elneLia.Tests.Jobs.Sections
         public void A_laboratory_from_the_list_shows_its_information_catalogue_and_contacts()
         {
             using var server = new ServerStandIn();
-            using var app = SectionSteps.LoggedIn(server);
+            using var app = AccountSteps.LoggedIn(server);
 
             var screen = app.OpenFromMenu("Laboratories");
             Assert.Contains("[LaboratoryListPage]", screen);
@@ -49,7 +49,7 @@ namespace elneLia.Tests.Jobs.Sections
         public void With_a_single_laboratory_the_menu_opens_it_straight_away()
         {
             using var server = AccountSteps.ServerWith(data => data["Laboratories"].AsArray().RemoveAt(1));
-            using var app = SectionSteps.LoggedIn(server);
+            using var app = AccountSteps.LoggedIn(server);
 
             var screen = app.OpenFromMenu("Laboratories");
 
@@ -62,7 +62,7 @@ namespace elneLia.Tests.Jobs.Sections
         public void Without_the_permission_to_send_messages_there_is_no_messages_tab()
         {
             using var server = AccountSteps.ServerWith(data => data["Users"][0]["UserPermissions"] = new JsonArray("Results_Index", "Results_View"));
-            using var app = SectionSteps.LoggedIn(server);
+            using var app = AccountSteps.LoggedIn(server);
             app.OpenFromMenu("Laboratories");
 
             var screen = app.TapOn("\"Labor Dr. Rhein & Kollegen\"");

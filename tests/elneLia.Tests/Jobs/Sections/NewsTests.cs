@@ -16,7 +16,7 @@ namespace elneLia.Tests.Jobs.Sections
         public void The_newest_article_is_the_top_card_and_a_formatted_article_is_shown_as_html()
         {
             using var server = new ServerStandIn();
-            using var app = SectionSteps.LoggedIn(server);
+            using var app = AccountSteps.LoggedIn(server);
 
             var screen = app.OpenFromMenu("News");
             Assert.Matches("# \\[NewsListPage\\]\\n\\s*list \\(3\\)\\n\\s*\\[1\\] tap area \"12/11/2026\"", screen);
@@ -44,7 +44,7 @@ namespace elneLia.Tests.Jobs.Sections
                 for (var i = 0; i < 21; i++)
                     news.Add(JsonNode.Parse($"{{\"Id\":{100 + i},\"Title\":\"Rundschreiben {i}\",\"Teaser\":\"Teaser {i}\",\"Content\":\"Text {i}\",\"Importance\":\"Normal\",\"IsContentFormatted\":false,\"ShowOnDashboardForm\":false,\"DayOffset\":{-10 - i},\"Author\":\"Labor\"}}"));
             });
-            using var app = SectionSteps.LoggedIn(server);
+            using var app = AccountSteps.LoggedIn(server);
 
             // 25 news: the top card and 9 rows come first; the rows shown ask for the next pages of 10.
             app.OpenFromMenu("News");

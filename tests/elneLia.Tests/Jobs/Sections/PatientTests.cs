@@ -14,7 +14,7 @@ namespace elneLia.Tests.Jobs.Sections
         public void A_patient_found_by_search_shows_the_details_and_the_results_of_the_patient()
         {
             using var server = new ServerStandIn();
-            using var app = SectionSteps.LoggedIn(server);
+            using var app = AccountSteps.LoggedIn(server);
 
             var screen = app.OpenFromMenu("Patients");
             Assert.Contains("[PatientListPage]", screen);
@@ -55,7 +55,7 @@ namespace elneLia.Tests.Jobs.Sections
                     patients.Add(patient);
                 }
             });
-            using var app = SectionSteps.LoggedIn(server);
+            using var app = AccountSteps.LoggedIn(server);
             var list = AppSession.Number(app.OpenFromMenu("Patients"), "] list");
 
             app.Execute($"scroll {list}");

@@ -18,7 +18,7 @@ namespace elneLia.Tests.Jobs.Sections
         public void Biometric_login_switched_on_in_the_user_tab_is_offered_at_the_next_start()
         {
             using var server = new ServerStandIn();
-            using (var app = SectionSteps.LoggedIn(server, _device))
+            using (var app = AccountSteps.LoggedIn(server, _device))
             {
                 app.Execute("finger enrol");
                 app.OpenFromMenu("Settings");
@@ -37,7 +37,7 @@ namespace elneLia.Tests.Jobs.Sections
         public void A_new_password_that_keeps_the_policy_is_changed_and_logs_in_next_time()
         {
             using var server = new ServerStandIn();
-            using var app = SectionSteps.LoggedIn(server);
+            using var app = AccountSteps.LoggedIn(server);
             app.OpenFromMenu("Settings");
 
             app.Type("Current password", "Praxis2024");
@@ -59,10 +59,9 @@ namespace elneLia.Tests.Jobs.Sections
         public void Push_switches_are_written_to_the_device_record_and_read_from_it_at_the_next_start()
         {
             using var server = new ServerStandIn();
-            using (var app = SectionSteps.LoggedIn(server, _device))
+            using (var app = AccountSteps.LoggedIn(server, _device))
             {
-                app.OpenFromMenu("Settings");
-                var screen = app.Tap("tab \"Push\"");
+                var screen = SettingsTab(app, "Push");
                 Assert.Matches("\"Normal results\"\\n\\s*\\[\\d+\\] switch on", screen);
                 Assert.Matches("\"News\"\\n\\s*\\[\\d+\\] switch off", screen);
 
@@ -72,8 +71,7 @@ namespace elneLia.Tests.Jobs.Sections
 
             using var nextStart = new AppSession(server, _device);
             nextStart.LogIn("arzt", "Praxis2024");
-            nextStart.OpenFromMenu("Settings");
-            var next = nextStart.Tap("tab \"Push\"");
+            var next = SettingsTab(nextStart, "Push");
             Assert.Matches("\"Normal results\"\\n\\s*\\[\\d+\\] switch off", next);
             Assert.Matches("\"Urgent results\"\\n\\s*\\[\\d+\\] switch on", next);
             Assert.Matches("\"News\"\\n\\s*\\[\\d+\\] switch on", next);
@@ -83,9 +81,8 @@ namespace elneLia.Tests.Jobs.Sections
         public void Switching_a_push_on_without_the_notification_permission_opens_the_system_settings_popup()
         {
             using var server = new ServerStandIn();
-            using var app = SectionSteps.LoggedIn(server);
-            app.OpenFromMenu("Settings");
-            app.Tap("tab \"Push\"");
+            using var app = AccountSteps.LoggedIn(server);
+            SettingsTab(app, "Push");
             app.Execute("notify deny");
 
             var screen = app.Execute($"toggle {app.Number("\"News\"")}");
@@ -101,10 +98,9 @@ namespace elneLia.Tests.Jobs.Sections
         public void Display_settings_are_kept_for_the_next_start()
         {
             using var server = new ServerStandIn();
-            using (var app = SectionSteps.LoggedIn(server, _device))
+            using (var app = AccountSteps.LoggedIn(server, _device))
             {
-                app.OpenFromMenu("Settings");
-                var screen = app.Tap("tab \"Miscellaneous\"");
+                var screen = SettingsTab(app, "Miscellaneous");
                 Assert.Matches("\"Share PDF documents\"\\n\\s*\\[\\d+\\] switch off", screen);
                 Assert.Contains("radio (•) \"Today\"", screen);
 
@@ -118,12 +114,17 @@ namespace elneLia.Tests.Jobs.Sections
             using var nextStart = new AppSession(server, _device);
             Assert.Contains("-- window not secure: screenshots allowed", nextStart.Screen());
             Assert.Contains("\"All results ‐ 30 days\"", nextStart.LogIn("arzt", "Praxis2024"));
-            nextStart.OpenFromMenu("Settings");
-            var next = nextStart.Tap("tab \"Miscellaneous\"");
+            var next = SettingsTab(nextStart, "Miscellaneous");
             Assert.Matches("\"Share PDF documents\"\\n\\s*\\[\\d+\\] switch on", next);
             Assert.Matches("\"Show value graph\"\\n\\s*\\[\\d+\\] switch off", next);
             Assert.Contains("radio (•) \"Last 30 days\"", next);
             Assert.Matches("\"Allow screenshots\"\\n\\s*\\[\\d+\\] switch on", next);
+        }
+
+        private static string SettingsTab(AppSession app, string tab)
+        {
+            app.OpenFromMenu("Settings");
+            return app.Tap($"tab \"{tab}\"");
         }
 
         public void Dispose()

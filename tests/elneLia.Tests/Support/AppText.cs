@@ -1,7 +1,7 @@
 using System.Resources;
 using elneLia.ViewModels.Validation;
 
-namespace elneLia.Tests.Rules
+namespace elneLia.Tests.Support
 {
     /// <summary>
     /// The app's texts (Resources/AppResources.resx) by key, read as the internal AppResources class reads them.
