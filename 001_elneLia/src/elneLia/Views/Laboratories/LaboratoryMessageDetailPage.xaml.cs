@@ -16,6 +16,7 @@ namespace elneLia.Views.Laboratories
 		{
 			BindingContext = _vm = new LaboratoryMessageDetailViewModel (Navigation, messageEntry);
 			InitializeComponent ();
+			ViewMessageList.GroupHeaderTemplate = new DataTemplate(new SelectedMessageTemplate().LoadDataTemplate);
 		}
 
 		protected override async void OnAppearing()

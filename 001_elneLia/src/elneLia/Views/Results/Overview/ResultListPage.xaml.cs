@@ -4,6 +4,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using Xamarin.Essentials;
 using Xamarin.Forms;
+using Xamarin.Forms.Internals;
 using Xamarin.Forms.Xaml;
 using ZXing.Net.Mobile.Forms;
 
@@ -32,6 +33,13 @@ namespace elneLia.Views.Results.Overview
             BindingContext = _vm;
 
             InitializeComponent();
+
+            var resultItemTemplate = new DataTemplate();
+            ((IDataTemplate)resultItemTemplate).LoadTemplate = new ResultItemTemplate
+            {
+                parentValues = new object[] { resultItemTemplate, this }
+            }.LoadDataTemplate;
+            _listView.ItemTemplate = resultItemTemplate;
 
             lbl_Title.IsFontResizeToFitWidthEnabled = Device.Idiom == TargetIdiom.Tablet && (viewKind == ResultListViewKind.Week || viewKind == ResultListViewKind.Month);
 
@@ -242,6 +250,11 @@ namespace elneLia.Views.Results.Overview
             status = await Permissions.CheckStatusAsync<Permissions.Camera>();
 
             return status;
+        }
+
+        private sealed partial class ResultItemTemplate
+        {
+            internal object[] parentValues;
         }
     }
 }
