@@ -1,11 +1,14 @@
 // Stands in for Plugin.Fingerprint: the phone's fingerprint sensor. No finger is enrolled until the phone stand-in (or a
-// test) sets FingerprintDevice.Enrolled. A prompt stays open as FingerprintDevice.Prompt until the device answers it with
+// test) sets FingerprintDevice.Enrolled; the device keeps its enrolment in the file fingerprint-enrolled of its storage
+// folder (Xamarin.Essentials.FileSystem.AppDataDirectory), so a later start of the same device still has it. A prompt stays open as FingerprintDevice.Prompt until the device answers it with
 // FingerprintDevice.Answer (a matching finger, a finger that does not match, or the cancel button); an answer given while
 // no prompt is open is kept for the next prompt.
 using System;
+using System.IO;
 using System.Threading;
 using System.Threading.Tasks;
 using Plugin.Fingerprint.Abstractions;
+using Xamarin.Essentials;
 
 namespace Plugin.Fingerprint
 {
@@ -30,7 +33,19 @@ namespace Plugin.Fingerprint
         static TaskCompletionSource<FingerprintAnswer> _pending;
         static FingerprintAnswer? _nextAnswer;
 
-        public static bool Enrolled { get; set; }
+        public static bool Enrolled
+        {
+            get => File.Exists(EnrolmentFile);
+            set
+            {
+                if (value)
+                    File.WriteAllText(EnrolmentFile, "");
+                else
+                    File.Delete(EnrolmentFile);
+            }
+        }
+
+        static string EnrolmentFile => Path.Combine(FileSystem.AppDataDirectory, "fingerprint-enrolled");
 
         /// <summary>
         /// The open prompt (its title and reason), or null.

@@ -557,7 +557,8 @@ namespace elneLia.Phone
         public const string Help = @"commands (N is an element's number on the screen):
   tap N | long N | type N text (a final \n presses return) | toggle N | pick N item-or-position | date N yyyy-mm-dd
   scroll N [up] (a list; up at the top pulls to refresh) | back | menu | sleep | resume | wait SECONDS
-  finger enrol|ok|fail|cancel | scan CODE | camera allow|deny | net on|off | quit";
+  finger enrol|ok|fail|cancel | scan CODE | camera allow|deny | notify allow|deny | net on|off
+  push key=value… (a tapped notification: resultId=N, resultType=T, newsId=N, badge=N) | quit";
 
         static string Describe(Exception e)
         {

@@ -277,58 +277,60 @@ namespace elneLia.Phone.Screen
 
             var tap = TapOf(view);
             var longPress = LongPressOf(view);
-            Target Own(string label) => tap != null || longPress != null ? new Target(label) { Tap = tap, LongPress = longPress } : null;
-            var disabled = view.IsEnabled ? "" : " (disabled)";
+            var enabled = Enabled(view);
+            Target Own(string label) => enabled && (tap != null || longPress != null) ? new Target(label) { Tap = tap, LongPress = longPress } : null;
+            var disabled = enabled ? "" : " (disabled)";
 
             switch (view)
             {
                 case Label label:
-                    Line(indent, Q(LabelText(label)) + (longPress != null ? " (long press)" : ""), Own("label " + LabelText(label)));
-                    RenderSpanLinks(label, indent + 1);
+                    Line(indent, Q(LabelText(label)) + (longPress != null ? " (long press)" : "") + (tap != null || longPress != null ? disabled : ""),
+                        Own("label " + LabelText(label)));
+                    RenderSpanLinks(label, indent + 1, enabled);
                     return;
                 case Button button:
                     Line(indent, "button " + Q(button.Text) + disabled,
-                        view.IsEnabled ? new Target("button " + button.Text) { Tap = ((IButtonController)button).SendClicked, LongPress = longPress } : null);
+                        enabled ? new Target("button " + button.Text) { Tap = ((IButtonController)button).SendClicked, LongPress = longPress } : null);
                     return;
                 case ImageButton imageButton:
                     Line(indent, "image button " + ImageName(imageButton.Source) + disabled,
-                        view.IsEnabled ? new Target("image button") { Tap = ((IButtonController)imageButton).SendClicked, LongPress = longPress } : null);
+                        enabled ? new Target("image button") { Tap = ((IButtonController)imageButton).SendClicked, LongPress = longPress } : null);
                     return;
                 case Entry entry:
                     Line(indent, "entry " + Q(entry.IsPassword ? new string('•', (entry.Text ?? "").Length) : entry.Text) + Placeholder(entry.Placeholder) + disabled,
-                        view.IsEnabled && !entry.IsReadOnly ? new Target("entry") { Type = text => _phone.TypeInto(entry, text), Tap = () => { _phone.Focus(entry); tap?.Invoke(); } } : Own("entry"));
+                        enabled && !entry.IsReadOnly ? new Target("entry") { Type = text => _phone.TypeInto(entry, text), Tap = () => { _phone.Focus(entry); tap?.Invoke(); } } : Own("entry"));
                     return;
                 case Editor editor:
                     Line(indent, "editor " + Q(editor.Text) + Placeholder(editor.Placeholder) + disabled,
-                        view.IsEnabled && !editor.IsReadOnly ? new Target("editor") { Type = text => _phone.TypeInto(editor, text), Tap = () => { _phone.Focus(editor); tap?.Invoke(); } } : Own("editor"));
+                        enabled && !editor.IsReadOnly ? new Target("editor") { Type = text => _phone.TypeInto(editor, text), Tap = () => { _phone.Focus(editor); tap?.Invoke(); } } : Own("editor"));
                     return;
                 case SearchBar searchBar:
                     Line(indent, "search " + Q(searchBar.Text) + Placeholder(searchBar.Placeholder) + disabled,
-                        view.IsEnabled ? new Target("search") { Type = text => _phone.TypeInto(searchBar, text), Tap = () => { _phone.Focus(searchBar); tap?.Invoke(); } } : null);
+                        enabled ? new Target("search") { Type = text => _phone.TypeInto(searchBar, text), Tap = () => { _phone.Focus(searchBar); tap?.Invoke(); } } : null);
                     return;
                 case Switch toggle:
                     Line(indent, "switch " + (toggle.IsToggled ? "on" : "off") + disabled,
-                        view.IsEnabled ? new Target("switch") { Toggle = () => toggle.IsToggled = !toggle.IsToggled, Tap = () => toggle.IsToggled = !toggle.IsToggled } : null);
+                        enabled ? new Target("switch") { Toggle = () => toggle.IsToggled = !toggle.IsToggled, Tap = () => toggle.IsToggled = !toggle.IsToggled } : null);
                     return;
                 case CheckBox checkBox:
                     Line(indent, "checkbox " + (checkBox.IsChecked ? "[x]" : "[ ]") + disabled,
-                        view.IsEnabled ? new Target("checkbox") { Toggle = () => checkBox.IsChecked = !checkBox.IsChecked, Tap = () => checkBox.IsChecked = !checkBox.IsChecked } : null);
+                        enabled ? new Target("checkbox") { Toggle = () => checkBox.IsChecked = !checkBox.IsChecked, Tap = () => checkBox.IsChecked = !checkBox.IsChecked } : null);
                     return;
                 case RadioButton radio:
                     var radioView = radio.Content as View;
                     Line(indent, "radio " + (radio.IsChecked ? "(•)" : "( )") + (radioView == null ? " " + Q(radio.ContentAsString()) : "") + disabled,
-                        view.IsEnabled ? new Target("radio") { Tap = () => radio.IsChecked = true, Toggle = () => radio.IsChecked = true } : null);
+                        enabled ? new Target("radio") { Tap = () => radio.IsChecked = true, Toggle = () => radio.IsChecked = true } : null);
                     if (radioView != null)
                         RenderView(radioView, indent + 1);
                     return;
                 case Picker picker:
                     Line(indent, "picker " + Q(picker.SelectedIndex >= 0 && picker.SelectedIndex < picker.Items.Count ? picker.Items[picker.SelectedIndex] : null)
                         + Placeholder(picker.Title) + " items: " + string.Join(" | ", picker.Items) + disabled,
-                        view.IsEnabled ? new Target("picker") { Pick = choice => Pick(picker, choice) } : null);
+                        enabled ? new Target("picker") { Pick = choice => Pick(picker, choice) } : null);
                     return;
                 case DatePicker datePicker:
                     Line(indent, "date " + datePicker.Date.ToString("yyyy-MM-dd") + disabled,
-                        view.IsEnabled ? new Target("date picker") { Date = date => datePicker.Date = date } : null);
+                        enabled ? new Target("date picker") { Date = date => datePicker.Date = date } : null);
                     return;
                 case TimePicker timePicker:
                     Line(indent, "time " + timePicker.Time.ToString(@"hh\:mm"));
@@ -383,14 +385,14 @@ namespace elneLia.Phone.Screen
             var childIndent = indent;
             if (tap != null || longPress != null)
             {
-                Line(indent, "tap area " + Q(FirstText(view)) + (longPress != null ? " (long press)" : ""), Own("tap area"));
+                Line(indent, "tap area " + Q(FirstText(view)) + (longPress != null ? " (long press)" : "") + disabled, Own("tap area"));
                 childIndent = indent + 1;
             }
             foreach (var child in ((IElementController)view).LogicalChildren)
                 RenderElement(child, childIndent);
         }
 
-        void RenderSpanLinks(Label label, int indent)
+        void RenderSpanLinks(Label label, int indent, bool enabled)
         {
             if (label.FormattedText == null)
                 return;
@@ -398,7 +400,8 @@ namespace elneLia.Phone.Screen
             {
                 var taps = span.GestureRecognizers.OfType<TapGestureRecognizer>().ToList();
                 if (taps.Count > 0)
-                    Line(indent, "link " + Q(span.Text), new Target("link " + span.Text) { Tap = () => taps.ForEach(g => g.SendTapped(label)) });
+                    Line(indent, "link " + Q(span.Text) + (enabled ? "" : " (disabled)"),
+                        enabled ? new Target("link " + span.Text) { Tap = () => taps.ForEach(g => g.SendTapped(label)) } : null);
             }
         }
 
@@ -451,10 +454,11 @@ namespace elneLia.Phone.Screen
                 var viewOfCell = (cell as ViewCell)?.View;
                 var press = viewOfCell != null ? ShortPressOf(viewOfCell) : null;
                 var rowTap = press ?? (group >= 0 ? () => list.NotifyRowTapped(group, index, cell) : (Action)(() => list.NotifyRowTapped(index, cell)));
-                var rowTarget = cell.IsEnabled && (list.SelectionMode != ListViewSelectionMode.None || ItemTapped.GetValue(list) != null) || press != null || viewOfCell != null && LongPressOf(viewOfCell) != null
+                var usable = cell.IsEnabled && (list.SelectionMode != ListViewSelectionMode.None || ItemTapped.GetValue(list) != null) || press != null || viewOfCell != null && LongPressOf(viewOfCell) != null;
+                var rowTarget = usable && Enabled(list)
                     ? new Target("row " + (index + 1)) { Tap = rowTap, LongPress = viewOfCell != null ? LongPressOf(viewOfCell) : null }
                     : null;
-                RenderCell(cell, indent + 1, rowTarget, "row " + (index + 1));
+                RenderCell(cell, indent + 1, rowTarget, "row " + (index + 1) + (usable && rowTarget == null ? " (disabled)" : ""));
             }
             foreach (var gone in state.Appeared.Where(c => !shown.Contains(c)).ToList())
             {
@@ -590,7 +594,7 @@ namespace elneLia.Phone.Screen
 
         Target SelectTarget(SelectableItemsView selectable, object item)
         {
-            if (selectable == null || selectable.SelectionMode == SelectionMode.None)
+            if (selectable == null || selectable.SelectionMode == SelectionMode.None || !Enabled(selectable))
                 return null;
             return new Target("item")
             {
@@ -636,6 +640,22 @@ namespace elneLia.Phone.Screen
             view.Parent = itemsView;
             views[key] = view;
             return view;
+        }
+
+        /// <summary>
+        /// An element takes input only while it and what holds it are enabled: a disabled layout or page keeps touches from
+        /// what it holds, as the platform's renderers do. A page's title view lies in the navigation bar, outside the page.
+        /// </summary>
+        static bool Enabled(Element element)
+        {
+            for (Element inner = null; element != null; inner = element, element = element.Parent)
+            {
+                if (element is Page page && inner != null && NavigationPage.GetTitleView(page) == inner)
+                    return true;
+                if (element is VisualElement visual && !visual.IsEnabled)
+                    return false;
+            }
+            return true;
         }
 
         Action TapOf(View view)

@@ -37,12 +37,17 @@ namespace elneLia.Tests.Jobs.Account
 
         /// <summary>The app on a new device, past the consent popup and the dashboard, on the login page.</summary>
         public static AppSession StartAtLogin(ServerStandIn server, string deviceFolder = null)
+            => new AppSession(server, deviceFolder).ToLogin();
+
+        /// <summary>The app just started, past the consent popup and the dashboard, on the login page.</summary>
+        public static AppSession ToLogin(this AppSession app)
         {
-            var app = new AppSession(server, deviceFolder);
             // A phone starts a new process, with a new AuthenticationService; here its one instance lives on between tests,
             // its API client (until a login or logout makes a new one) still on an earlier test's server.
             typeof(AuthenticationService).GetMethod("ClearLoginStates", BindingFlags.Instance | BindingFlags.NonPublic)
                 .Invoke(AuthenticationService.Instance, null);
+            // So does the mark of an update put off for the run (LocalstorageService), which a new process starts without.
+            LocalstorageService.WasAppUpdateHandledSinceLastLaunch = false;
             app.Tap("button \"OK\"");
             app.Tap("button \"Log in\"");
             return app;

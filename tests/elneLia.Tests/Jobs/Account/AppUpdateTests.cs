@@ -22,6 +22,12 @@ namespace elneLia.Tests.Jobs.Account
             screen = app.Tap("button \"Remind me later\"");
             Assert.DoesNotContain("popup", screen);
             Assert.Contains("[ResultListPage]", screen);
+
+            // Put off for the run: the next login goes straight on.
+            app.OpenFromMenu("Log out");
+            screen = app.LogIn("arzt", "Praxis2024");
+            Assert.DoesNotContain("popup", screen);
+            Assert.Contains("[ResultListPage]", screen);
         }
 
         [Fact]

@@ -7,13 +7,12 @@ using Xunit;
 namespace elneLia.Tests.Jobs.Account
 {
     /// <summary>
-    /// Job 4: login by fingerprint, on a device with an enrolled finger (the fingerprint stand-in's sensor).
+    /// Job 4: login by fingerprint, on a device whose finger is enrolled at its first start (the fingerprint stand-in's
+    /// sensor keeps it in the device's storage).
     /// </summary>
     public class BiometricLoginTests : IDisposable
     {
         private readonly string _device = Directory.CreateTempSubdirectory("elneLia.Tests.").FullName;
-
-        public BiometricLoginTests() => FingerprintDevice.Enrolled = true;
 
         [Fact]
         public void After_a_password_login_enables_it_the_next_start_logs_in_by_fingerprint()
@@ -47,10 +46,12 @@ namespace elneLia.Tests.Jobs.Account
             Assert.Contains("[ResultListPage]", screen);
         }
 
-        /// <summary>The first password login on the device offers the fingerprint; the finger says yes.</summary>
+        /// <summary>A finger is enrolled on a new device; its first password login offers the fingerprint; the finger says yes.</summary>
         private void EnableByPasswordLogin(ServerStandIn server)
         {
-            using var app = AccountSteps.StartAtLogin(server, _device);
+            using var app = new AppSession(server, _device);
+            app.Execute("finger enrol");
+            app.ToLogin();
             var screen = app.LogIn("arzt", "Praxis2024");
             Assert.Contains("== fingerprint prompt", screen);
             Assert.Contains("[ResultListPage]", app.Run("finger ok"));
@@ -60,7 +61,6 @@ namespace elneLia.Tests.Jobs.Account
         {
             if (FingerprintDevice.Prompt != null)
                 FingerprintDevice.Answer(FingerprintAnswer.Cancel);
-            FingerprintDevice.Enrolled = false;
             Directory.Delete(_device, true);
         }
     }

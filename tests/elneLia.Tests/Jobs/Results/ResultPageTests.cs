@@ -35,11 +35,11 @@ namespace elneLia.Tests.Jobs.Results
             Assert.Contains("\"lena.schmidt@mail.example\"", screen);
             app.Execute("back");
 
-            var arrows = Regex.Matches(screen = app.Screen(), @"^\[(\d+)\]", RegexOptions.Multiline)
-                .Select(m => m.Groups[1].Value).Take(2).ToArray();
-            screen = app.Execute($"tap {arrows[1]}");
+            // The upper arrow goes to the previous result of the list, the lower one to the next; the first has no previous.
+            Assert.Matches("^‹ back\\n\"\\p{Co}\" \\(disabled\\)\\n\\[1\\] \"\\p{Co}\"\\n", app.Screen());
+            screen = app.Execute("tap 1");
             Assert.Matches("\"Order\"\\n\\s*\"241001\"", screen);
-            screen = app.Execute($"tap {arrows[0]}");
+            screen = app.Execute("tap 1");
             Assert.Matches("\"Order\"\\n\\s*\"241003\"", screen);
 
             screen = app.TapOn("\"Favourite\"");

@@ -132,7 +132,6 @@ namespace elneLia.Tests.Jobs.Sections
             elneLia.Phone.Start.Services.NotificationPermission.Device.Allowed = true;
             if (FingerprintDevice.Prompt != null)
                 FingerprintDevice.Answer(FingerprintAnswer.Cancel);
-            FingerprintDevice.Enrolled = false;
             Directory.Delete(_device, true);
         }
     }

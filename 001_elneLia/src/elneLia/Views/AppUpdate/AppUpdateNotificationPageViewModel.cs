@@ -2,6 +2,7 @@ using System;
 using System.Threading.Tasks;
 using fenlaNex.Web.Api.V3.Models;
 using elneLia.Resources;
+using elneLia.Services;
 using elneLia.ViewModels;
 using elneLia.Views.Results.Details.Components;
 using Plugin.LatestVersion;
@@ -73,6 +74,7 @@ namespace elneLia.Views.AppUpdate
 
         private Task RemindMeLater()
         {
+            LocalstorageService.WasAppUpdateHandledSinceLastLaunch = true;
             return Close();
         }
 
