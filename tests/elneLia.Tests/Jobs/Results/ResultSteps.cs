@@ -1,13 +1,16 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using System.Net.Http;
+using System.Reflection;
 using System.Text.Json.Nodes;
 using System.Text.RegularExpressions;
 using System.Threading;
 using elneLia.Tests.Jobs.Account;
 using elneLia.Tests.Support;
+using elneLia.Utils;
 using elneLia.ViewModels;
 using Xamarin.Forms;
 
@@ -34,12 +37,32 @@ namespace elneLia.Tests.Jobs.Results
         }
 
         /// <summary>
-        /// The screen once the view model of the page shown is no longer busy (a list reloading its counters after an action
-        /// takes no presses), at most 5 s.
+        /// The screen once the page shown takes presses again, at most 5 s: its view model is not busy (a list reloading its
+        /// counters after an action takes no presses) and none of its lists is loading a page range. After an action the
+        /// result list reloads the rows shown, which leaves the view model idle, and only then its counters: between the two
+        /// the list looks done, and a press made there is dropped once the counters load.
         /// </summary>
         public static string Idle(this AppSession app)
-            => app.Until(_ => !app.Phone.Ui.Invoke(() =>
-                ((Application.Current.MainPage as FlyoutPage)?.Detail as NavigationPage)?.CurrentPage?.BindingContext is BaseViewModel { IsBusy: true }));
+            => app.Until(_ => app.Phone.Ui.Invoke(() =>
+                ((Application.Current.MainPage as FlyoutPage)?.Detail as NavigationPage)?.CurrentPage?.BindingContext is not BaseViewModel page
+                || !page.IsBusy && !page.GetType().GetProperties()
+                    .Where(p => typeof(IListViewModel).IsAssignableFrom(p.PropertyType))
+                    .Any(p => LoadsPageRange(p.GetValue(page)))));
+
+        /// <summary>
+        /// A page range load of the list has started and not ended: the list records each one from before its rows turn
+        /// into skeletons until after they are written and shown again (its rows alone don't tell: they stop being
+        /// skeletons as they are written, before the load ends).
+        /// </summary>
+        private static bool LoadsPageRange(object list)
+        {
+            if (list == null)
+                return false;
+            for (var type = list.GetType(); type != null; type = type.BaseType)
+                if (type.GetField("_pageRangeUpdateInfos", BindingFlags.Instance | BindingFlags.NonPublic) is { } updates)
+                    return ((ICollection)updates.GetValue(list)).Count > 0;
+            throw new InvalidOperationException($"{list.GetType()} keeps no record of its page range loads");
+        }
 
         /// <summary>The screen once it shows what is waited for (a list loads for a moment at least), at most 5 s.</summary>
         public static string Until(this AppSession app, Func<string, bool> shown)
