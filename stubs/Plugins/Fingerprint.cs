@@ -1,8 +1,8 @@
 // Stands in for Plugin.Fingerprint: the phone's fingerprint sensor. No finger is enrolled until the phone stand-in (or a
 // test) sets FingerprintDevice.Enrolled; the device keeps its enrolment in the file fingerprint-enrolled of its storage
-// folder (Xamarin.Essentials.FileSystem.AppDataDirectory), so a later start of the same device still has it. A prompt stays open as FingerprintDevice.Prompt until the device answers it with
-// FingerprintDevice.Answer (a matching finger, a finger that does not match, or the cancel button); an answer given while
-// no prompt is open is kept for the next prompt.
+// folder (Xamarin.Essentials.FileSystem.AppDataDirectory), so a later start of the same device still has it. A prompt
+// stays open as FingerprintDevice.Prompt until the device answers it with FingerprintDevice.Answer (a matching finger, a
+// finger that does not match, or the cancel button); an answer given while no prompt is open is kept for the next prompt.
 using System;
 using System.IO;
 using System.Threading;
