@@ -98,6 +98,11 @@ namespace elneLia.Components.Documents
             }
             catch (Exception)
             {
+                if (File.Exists(saveFilePath))
+                {
+                    File.Delete(saveFilePath);
+                }
+
                 await PopupUtils.ShowError(AppResources.FailedToDownloadDocument);
                 return false;
             }
