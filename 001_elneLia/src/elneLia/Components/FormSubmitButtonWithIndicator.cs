@@ -22,10 +22,7 @@ namespace elneLia.Components
             {
                 Style = (Style) Application.Current.Resources["BrandedFormSubmitButtonStyle"]
             };
-            // Pressed runs Command with CommandProperty as the parameter, and OnCommandChanged
-            // also sets the same command on the button, so both the Pressed handler and the button
-            // itself can invoke it.
-            _button.Pressed += (sender, args) => { Command?.Execute(CommandProperty); };
+            // OnCommandChanged sets the command on the button, so the button itself invokes it.
             Children.Add(_button);
 
             // White, because it is drawn on top of the branded button.
@@ -43,9 +40,9 @@ namespace elneLia.Components
         /// Mirrors IsEnabled to the inner button when it changes. This runs during the change
         /// notification and reads IsEnabled at that moment.
         /// </summary>
-        protected override void OnPropertyChanging([CallerMemberName]string propertyName = null)
+        protected override void OnPropertyChanged([CallerMemberName]string propertyName = null)
         {
-            base.OnPropertyChanging(propertyName);
+            base.OnPropertyChanged(propertyName);
 
             if (propertyName == nameof(IsEnabled))
             {
