@@ -150,6 +150,7 @@ namespace elneLia.Components
                 _headerIcon = null;
             }
             UpdateHeaderLabel();
+            UpdateHeaderContentPosition(Header);
         }
         
         private void UpdateHeaderIcon()
@@ -331,7 +332,20 @@ namespace elneLia.Components
         
         #region Tablet UI
 
-        public static readonly BindableProperty IsTabletModeAwareProperty = BindableProperty.Create(nameof(IsTabletModeAware), typeof(bool), typeof(PyjamaExpanderHeader), null, BindingMode.OneWay);
+        public static readonly BindableProperty IsTabletModeAwareProperty = BindableProperty.Create(nameof(IsTabletModeAware), typeof(bool), typeof(PyjamaExpanderHeader), null, BindingMode.OneWay, propertyChanged: (b, _, _) => ((PyjamaExpanderHeader)b).RelayoutHeaderViews());
+
+        /// <summary>
+        /// Moves the icon, label and custom Header between the grid and the tablet stack.
+        /// </summary>
+        private void RelayoutHeaderViews()
+        {
+            RemoveView(_headerIcon);
+            RemoveView(_headerLabel);
+            RemoveView(Header);
+            UpdateHeaderIcon();
+            UpdateHeaderLabel();
+            UpdateHeaderContentPosition(Header);
+        }
         
         /// <summary>
         /// Tablet layout needs both the opt-in flag and a wide landscape screen.
