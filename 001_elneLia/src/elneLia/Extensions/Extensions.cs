@@ -130,9 +130,10 @@ namespace elneLia.Extensions
                     appendWhiteSpace = appendedAnyChar;
                 }
             }
-            // Equal length means no character was dropped, so the input instance itself is
-            // returned and the pooled builder goes back to the cache.
-            if (sb.Length == text.Length)
+            // Equal length with no whitespace other than plain spaces means the output matches the
+            // input, so the input instance itself is returned and the pooled builder goes back to
+            // the cache.
+            if (sb.Length == text.Length && !text.Any(ch => char.IsWhiteSpace(ch) && ch != ' '))
             {
                 Utils.StringBuilderCache.Release(sb);
                 return text;
