@@ -16,10 +16,10 @@ namespace elneLia.Models.Result
         public Patient Patient { get; set; }
 
         /// <summary>
-        /// The hh format is a 12-hour clock without AM or PM, so 14:30 shows as 02:30.
+        /// The HH format is a 24-hour clock, so 14:30 shows as 14:30.
         /// </summary>
-        [Description("Befunddatum als dd.MM.yyyy hh:mm")]
-        public string GetResultDate => ReportDate.ToString("dd.MM.yyyy hh:mm");
+        [Description("Befunddatum als dd.MM.yyyy HH:mm")]
+        public string GetResultDate => ReportDate.ToString("dd.MM.yyyy HH:mm");
 
         [Description("Labor")] 
         public LaboratoryGetListResponseEntry Laboratory { get; set; }
