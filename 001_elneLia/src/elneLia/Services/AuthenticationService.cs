@@ -84,6 +84,10 @@ namespace elneLia.Services
                     // stores no token, permissions or profile.
                     cancellationToken.ThrowIfCancellationRequested();
                     var loginResult = httpResponse.Body;
+                    // PasswordRules are fetched through a client carrying the new bearer token
+                    // before any state changes, so a failure there leaves no session behind.
+                    var authorizedClient = new fenlaNex.Web.Api.V3.FenlaNexAPIv3(new TokenCredentials(loginResult.Token));
+                    var passwordRules = await authorizedClient.Authentication.GetPasswordRulesAsync(cancellationToken).ConfigureAwait(false);
                     AuthToken = loginResult.Token;
                     #endregion
                     #region ServerInfo
@@ -101,12 +105,10 @@ namespace elneLia.Services
                     await LocalstorageService.SetEmail(loginResult.Email);
                     await LocalstorageService.SetPhone(loginResult.Phone);
                     #endregion
-                    // Later API calls use the bearer token; PasswordRules are fetched through this
-                    // new client, so it must be created first.
-                    ApiClient = new fenlaNex.Web.Api.V3.FenlaNexAPIv3(new TokenCredentials(AuthToken));
-                    // .Result blocks until the password rules arrive, and a failure there surfaces
-                    // as an AggregateException that goes through the generic catch.
-                    PasswordRules = GetPasswordRules(cancellationToken).Result;
+                    // Later API calls use the bearer token through the client created above.
+                    ApiClient = authorizedClient;
+                    // The password rules were already fetched above, before any state changed.
+                    PasswordRules = passwordRules;
                     return loginResult;
                 }
             }
