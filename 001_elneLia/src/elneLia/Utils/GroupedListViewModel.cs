@@ -314,9 +314,12 @@ namespace elneLia.Utils
 					skeletonsToRemove.Add(item);
 				}
 
-				// Only the flat list is changed here.
+				// The skeletons are removed from both the last group and the flat list.
 				if (skeletonsToRemove.Count > 0)
+				{
+					grouping.RemoveRange(skeletonsToRemove, NotifyCollectionChangedAction.Remove);
 					Items.RemoveRange(skeletonsToRemove, NotifyCollectionChangedAction.Remove);
+				}
 			}
 
 			return Task.CompletedTask;
