@@ -101,9 +101,9 @@ namespace elneLia.ViewModels.Configuration
                 PushUrgentResults = (UrgentResultPush)(getDeviceInfo.PushUrgent ? 0 : 1);
                 PushConfirmableResults = (ConfirmableResultPush)(getDeviceInfo.PushConfirmable ? 0 : 1);
                 PushPathologicalResults = (PathologicalResultPush)(getDeviceInfo.PushPathological ? 0 : 1);
-                // Assigned to the field directly, so this one raises no property change
+                // Assigned through the property, so this one raises a property change
                 // notification.
-                _pushHighPathologicalResults = (HighPathologicalResultPush)(getDeviceInfo.PushHighPathological ? 0 : 1);
+                PushHighPathologicalResults = (HighPathologicalResultPush)(getDeviceInfo.PushHighPathological ? 0 : 1);
             }
         }
     }
