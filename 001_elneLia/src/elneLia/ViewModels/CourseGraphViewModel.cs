@@ -53,11 +53,10 @@ namespace elneLia.ViewModels
 
             foreach (GetCumulativeValuesResultData couseGraphData in Courses)
             {
-                // Stops at the first entry without a value, so later entries are dropped as well,
-                // not just skipped.
+                // Skips an entry without a value; later entries are still added.
                 if (!couseGraphData.Value.HasValue)
                 {
-                    break;
+                    continue;
                 }
 
                 var color = new PathoFlagToColorConverter().ConvertToHex(couseGraphData.PathoFlag);
