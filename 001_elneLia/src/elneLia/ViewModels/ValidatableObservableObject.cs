@@ -645,7 +645,7 @@ namespace elneLia.ViewModels
 
         internal bool IsRegisteredTargetProperty(string propertyName) => _registry.IsRegisteredTargetProperty(GetType(), propertyName) || StaticValidationRules.IsRegisteredTargetProperty(GetType(), propertyName);
 
-        internal bool IsRegisteredSourceProperty(string propertyName) => _registry.IsRegisteredTargetProperty(GetType(), propertyName) || StaticValidationRules.IsRegisteredSourceProperty(GetType(), propertyName);
+        internal bool IsRegisteredSourceProperty(string propertyName) => _registry.IsRegisteredSourceProperty(GetType(), propertyName) || StaticValidationRules.IsRegisteredSourceProperty(GetType(), propertyName);
 
         protected override void OnDisposed()
         {
