@@ -64,11 +64,11 @@ namespace elneLia.ViewModels.Validation
         /// </summary>
         private static string BuildValidationMessage(bool valid, string message, string messageTemplate, params string[] messageTemplateArgs)
         {
-            // Null display names are removed before formatting, so a template with a {0}
-            // placeholder throws a FormatException when no name is given.
+            // Null display names are replaced with an empty string before formatting, so every
+            // template placeholder still has an argument.
             if ((messageTemplateArgs != null) && messageTemplateArgs.Contains(null))
             {
-                messageTemplateArgs = messageTemplateArgs.Where(x => x != null).ToArray();
+                messageTemplateArgs = messageTemplateArgs.Select(x => x ?? string.Empty).ToArray();
             }
 
             if (!valid)
