@@ -309,8 +309,10 @@ namespace elneLia.Phone.Screen
                         enabled ? new Target("search") { Type = text => _phone.TypeInto(searchBar, text), Tap = () => { _phone.Focus(searchBar); tap?.Invoke(); } } : null);
                     return;
                 case Switch toggle:
+                    // As a platform's switch does, the value is set from the renderer: a one-way binding stays in place.
+                    Action flip = () => ((IElementController)toggle).SetValueFromRenderer(Switch.IsToggledProperty, !toggle.IsToggled);
                     Line(indent, "switch " + (toggle.IsToggled ? "on" : "off") + disabled,
-                        enabled ? new Target("switch") { Toggle = () => toggle.IsToggled = !toggle.IsToggled, Tap = () => toggle.IsToggled = !toggle.IsToggled } : null);
+                        enabled ? new Target("switch") { Toggle = flip, Tap = flip } : null);
                     return;
                 case CheckBox checkBox:
                     Line(indent, "checkbox " + (checkBox.IsChecked ? "[x]" : "[ ]") + disabled,

@@ -34,6 +34,19 @@ namespace elneLia.Tests.Jobs.Sections
         }
 
         [Fact]
+        public void A_cancelled_fingerprint_check_leaves_the_switch_off()
+        {
+            using var server = new ServerStandIn();
+            using var app = AccountSteps.LoggedIn(server);
+            app.Execute("finger enrol");
+            app.OpenFromMenu("Settings");
+            app.Execute($"toggle {app.Number("\"Log in with fingerprint or face\"")}");
+
+            var screen = app.Execute("finger cancel");
+            Assert.Matches("\"Log in with fingerprint or face\"\\n\\s*\\[\\d+\\] switch off", screen);
+        }
+
+        [Fact]
         public void A_new_password_that_keeps_the_policy_is_changed_and_logs_in_next_time()
         {
             using var server = new ServerStandIn();

@@ -91,6 +91,7 @@ namespace elneLia.Views.Configuration
             // resets the switch to off and stores nothing. Turning it off needs no check.
             if (enabled && !await _biometricAuthenticator.Authenticate())
             {
+                _isBioAuthEnabled = true;
                 IsBioAuthEnabled = false;
                 return;
             }
