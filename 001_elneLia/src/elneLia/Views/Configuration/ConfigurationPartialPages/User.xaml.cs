@@ -107,6 +107,7 @@ namespace elneLia.Views.Configuration.ConfigurationPartialPages
                         catch (Exception ex)
                         {
                             await PopupUtils.ShowError(AppResources.biometricAuthenticationFailed);
+                            sw_touchId.IsToggled = false;
                         }
                     }
                     catch (Exception ex)
