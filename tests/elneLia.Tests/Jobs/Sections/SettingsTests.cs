@@ -134,6 +134,21 @@ namespace elneLia.Tests.Jobs.Sections
             Assert.Matches("\"Allow screenshots\"\\n\\s*\\[\\d+\\] switch on", next);
         }
 
+        [Fact]
+        public void Going_back_to_the_stored_list_kind_is_kept_for_the_next_start()
+        {
+            using var server = new ServerStandIn();
+            using (var app = AccountSteps.LoggedIn(server, _device))
+            {
+                SettingsTab(app, "Miscellaneous");
+                app.Tap("radio ( ) \"Last 30 days\"");
+                app.Tap("radio ( ) \"Today\"");
+            }
+
+            using var nextStart = new AppSession(server, _device);
+            Assert.Contains("\"All results ‐ Today\"", nextStart.LogIn("arzt", "Praxis2024"));
+        }
+
         private static string SettingsTab(AppSession app, string tab)
         {
             app.OpenFromMenu("Settings");

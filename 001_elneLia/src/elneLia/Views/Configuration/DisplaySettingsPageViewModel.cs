@@ -66,8 +66,8 @@ namespace elneLia.Views.Configuration
             {
                 if (e.PropertyName == nameof(InitialResultListViewKind))
                 {
-                    // A selection equal to the kind stored when the page opened is not saved.
-                    if (_originalInitialResultListViewKind.ToString() != InitialResultListViewKind)
+                    // A selection equal to the currently stored kind is not saved.
+                    if (LocalstorageService.GetInitialResultListViewKind().ToString() != InitialResultListViewKind)
                     {
                         await Save();
                     }
