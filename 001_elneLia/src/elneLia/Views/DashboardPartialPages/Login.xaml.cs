@@ -91,7 +91,7 @@ namespace elneLia.Views.DashboardPartialPages
 
         protected override async void OnAppearing()
         {
-            await InitFingerPrint().ConfigureAwait(false);
+            await InitFingerPrint();
             base.OnAppearing();
             // The fingerprint prompt opens automatically each time the page appears while
             // fingerprint login is available.
@@ -105,7 +105,7 @@ namespace elneLia.Views.DashboardPartialPages
         {
             // Fingerprint login is offered only if the device supports it, the setting key exists
             // and the stored setting is Activated. Otherwise it is false.
-            _vm.BiometricAuthenticationAvailable = await Plugin.Fingerprint.CrossFingerprint.Current.IsAvailableAsync(true).ConfigureAwait(false);
+            _vm.BiometricAuthenticationAvailable = await Plugin.Fingerprint.CrossFingerprint.Current.IsAvailableAsync(true);
 
             //Check if current biometricAuthentication-setting activates login with fingerprint on the login page
             if (Xamarin.Forms.Application.Current.Properties.ContainsKey("UseBiometricAuthentication") &&
@@ -136,10 +136,10 @@ namespace elneLia.Views.DashboardPartialPages
 
         private async void Btn_Login_OnClicked(object sender, EventArgs e)
         {
-            // Only explicit login taps clear the flag. A password-entry completion or the
+            // Only explicit login taps and a password-entry completion clear the flag. The
             // fingerprint path keeps it, so the credentials source depends on who raised the
             // event.
-            if (sender == btn_Login || sender == btn_LoginSmall || sender == fr_LoginSmall)
+            if (sender == btn_Login || sender == btn_LoginSmall || sender == fr_LoginSmall || sender == entr_password)
             {
                 _isBiometricAuthentication = false;
             }
@@ -215,31 +215,31 @@ namespace elneLia.Views.DashboardPartialPages
                     await PopupUtils.ShowError(login_INVALID_CREDENTIALS);
                     // Availability is re-evaluated after each failed login, which also re-applies
                     // the enabled state and opacity of the fingerprint icon.
-                    await InitFingerPrint().ConfigureAwait(false);
+                    await InitFingerPrint();
                     LoadingIndicator(false);
                     break;
 
                 case Enums.LoginResult.PasswordExpired:
                     await PopupUtils.ShowError(login_PASSWORD_EXPIRED);
-                    await InitFingerPrint().ConfigureAwait(false);
+                    await InitFingerPrint();
                     LoadingIndicator(false);
                     break;
 
                 case Enums.LoginResult.DeviceNotAuthorized:
                     await PopupUtils.ShowError(login_INVALID_DEVICE);
-                    await InitFingerPrint().ConfigureAwait(false);
+                    await InitFingerPrint();
                     LoadingIndicator(false);
                     break;
 
                 case Enums.LoginResult.UnknownError:
                     await PopupUtils.ShowError(login_UNKNOWN_ERROR);
-                    await InitFingerPrint().ConfigureAwait(false);
+                    await InitFingerPrint();
                     LoadingIndicator(false);
                     break;
 
                 default:
                     await PopupUtils.ShowError(login_UNKNOWN_ERROR);
-                    await InitFingerPrint().ConfigureAwait(false);
+                    await InitFingerPrint();
                     LoadingIndicator(false);
                     break;
             }
