@@ -47,9 +47,9 @@ namespace elneLia.Views.DashboardPartialPages
 
             try
             {
-                // Register is called without await, so only exceptions it throws synchronously
-                // reach this catch, and the success popup follows right after the call.
-                AuthService.Register(Vm);
+                // Register is awaited, so its failures reach this catch and the success popup
+                // shows only after it completes.
+                await AuthService.Register(Vm);
 
                 await PopupUtils.ShowInfo(AppResources.register_SUCCESS);
             }
