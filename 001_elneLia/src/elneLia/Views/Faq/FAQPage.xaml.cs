@@ -19,8 +19,8 @@ namespace elneLia.Views.FAQ
         }
 
         /// <summary>
-        /// OnAppearing runs on every return to this page, and nothing clears sl_FAQGroups, so each
-        /// visit appends another copy of the list.
+        /// OnAppearing runs on every return to this page, and AddFaqs clears sl_FAQGroups before
+        /// adding the list again.
         /// </summary>
         protected override async void OnAppearing()
         {
@@ -31,6 +31,7 @@ namespace elneLia.Views.FAQ
 
         private async Task AddFaqs()
         {
+            sl_FAQGroups.Children.Clear();
             // A null or empty list leaves the page blank.
             if (_vm.FAQList == null || _vm.FAQList.Count <= 0) return;
             foreach (FaqGetListResponseEntry i in _vm.FAQList)
