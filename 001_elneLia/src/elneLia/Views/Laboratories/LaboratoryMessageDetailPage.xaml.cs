@@ -25,7 +25,10 @@ namespace elneLia.Views.Laboratories
 			await _vm.LoadMessageHistory();
 			// Runs only after the history has loaded, because the list has no items to scroll to
 			// before then. This repeats each time the page appears.
-			ScrollToOpenMessage();
+			if (_vm.MessageHistory != null)
+			{
+				ScrollToOpenMessage();
+			}
 		}
 
 		private void ScrollToOpenMessage()
