@@ -108,10 +108,13 @@ namespace elneLia.Views.Laboratories
 
             await _vm.LoadLaboratory();
 
-            // If loading failed or was cancelled no tabs are added, and because the flag is
-            // already set no later appearance retries.
+            // If loading failed or was cancelled no tabs are added, and the flag is cleared so
+            // the next appearance retries.
             if (_vm.Laboratory == null)
+            {
+                _isInitialized = false;
                 return;
+            }
 
             AddTabPage(TabId.Information, FontIcon.Information, "", AppResources.Laboratory_Informations,
                 new LaboratoryInformationPage(_vm.Laboratory));
