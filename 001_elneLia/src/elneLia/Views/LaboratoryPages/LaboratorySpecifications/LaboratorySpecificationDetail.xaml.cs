@@ -29,8 +29,8 @@ namespace elneLia.Views.LaboratoryPages.LaboratorySpecifications
         {
             base.OnPropertyChanged(propertyName);
 
-            // Fires for properties of the page itself, so only a change to a page property with
-            // this name pushes the specification into the grids.
+            // Fires for properties of the page itself and is raised by OnAppearing after a load;
+            // only this name pushes the specification into the grids.
             if (propertyName != nameof(_vm.LaboratorySpecification))
             {
                 return;
@@ -49,6 +49,7 @@ namespace elneLia.Views.LaboratoryPages.LaboratorySpecifications
             // The await runs before CheckVisibility, so the sections are shown from freshly loaded
             // data, not from the previous state.
             await _vm.LoadLaboratorySpecification(_requestId);
+            OnPropertyChanged(nameof(_vm.LaboratorySpecification));
 
             CheckVisibility();
         }
