@@ -30,7 +30,7 @@ namespace elneLia.Views.LaboratoryPages.LaboratorySpecifications
 
             // Runs on every appearance, including returning from the detail page, so the list is
             // reloaded each time; a null search text loads all entries.
-            await _vm.LoadLaboratorySpecifications(_laboratory.Id, null);
+            await ApplySearch(sb_Specifications.Text);
         }
         
         private void SearchItem_OnClicked(object sender, EventArgs e)
