@@ -188,6 +188,12 @@ namespace elneLia.Views.LaboratoryPages.LaboratorySpecifications.LaboratorySpeci
                         age += norm.AgeMaxValue.ToString() + " ";
                         age += norm.AgeMaxType.ToDisplayText() + ")";
                     }
+                    else if (norm.AgeMinValue.HasValue && !norm.AgeMaxValue.HasValue)
+                    {
+                        age += AppResources.From + " " + norm.AgeMinValue.ToString();
+                        if (norm.AgeMinType != default)
+                            age += " " + norm.AgeMinType.ToDisplayText();
+                    }
                     else if (norm.AgeMinValue.HasValue && norm.AgeMaxValue.HasValue)
                     {
 
