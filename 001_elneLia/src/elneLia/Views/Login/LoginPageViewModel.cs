@@ -157,6 +157,7 @@ namespace elneLia.Views.Login
             // during the automatic biometric login from Initialize.
             if (this.IsBusy || this.IsLoggingIn) { return; }
 
+            string currentUsername = string.Empty;
             try
             {
                 EnterBusyState();
@@ -165,7 +166,7 @@ namespace elneLia.Views.Login
                 LogInWithCredentialCommand.ChangeCanExecute();
 
                 var wasUserCredentialPersisted = false;
-                string currentUsername, currentPassword;
+                string currentPassword;
                 if (loginType == LoginType.Credential)
                 {
                     // Validation failures leave their own messages; the whitespace check below
@@ -243,9 +244,8 @@ namespace elneLia.Views.Login
             }
             catch (UserNotifiableHttpException ex) when (ex.ErrorCode == ApiErrorCode.UserPasswordExpired)
             {
-                // Uses the typed username, so for a biometric login this may be empty or stale
-                // rather than the stored username that was sent.
-                await _navigation.PushAsync(new RenewPasswordPage(Username.Value!));
+                // Uses the username that was sent, which for a biometric login is the stored one.
+                await _navigation.PushAsync(new RenewPasswordPage(currentUsername));
             }
             catch (Exception ex)
             {
