@@ -15,6 +15,7 @@ namespace elneLia.Views.Login
     public partial class RegisterPage : AppContentPage
     {
         readonly RegisterPageViewModel _vm;
+        bool _formServicesDetached;
 
         public RegisterPage()
         {
@@ -49,6 +50,17 @@ namespace elneLia.Views.Login
             _vm.DetachFromFormServices();
         }
 
+        protected override void OnAppearing()
+        {
+            base.OnAppearing();
+
+            if (_formServicesDetached)
+            {
+                _vm.AttachToFormServices();
+                _formServicesDetached = false;
+            }
+        }
+
         protected override void OnDisappearing()
         {
             base.OnDisappearing();
@@ -57,6 +69,7 @@ namespace elneLia.Views.Login
             // pending request.
             _vm.CancelOperations();
             _vm.DetachFromFormServices();
+            _formServicesDetached = true;
         }
 
         async Task OnFormSubmitted()
