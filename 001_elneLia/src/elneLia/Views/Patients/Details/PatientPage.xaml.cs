@@ -14,6 +14,7 @@ namespace elneLia.Views.Patients.Details
         private readonly int _patientId;
         private readonly PatientPageViewModel _vm;
         private bool _isLoaded;
+        private bool _isPatientShown;
 
         public PatientPage(int patientId)
         {
@@ -34,7 +35,7 @@ namespace elneLia.Views.Patients.Details
                 _isLoaded = true;
                 // The flag is set before the await, so a second OnAppearing during loading (e.g.
                 // returning from another page) never starts a duplicate load; a load cancelled by
-                // leaving is not retried.
+                // leaving is retried on the next appearance.
                 await _vm.LoadPatient(_patientId);
             }
         }
@@ -50,6 +51,8 @@ namespace elneLia.Views.Patients.Details
         {
             base.OnDisappearing();
             _vm.CancelOperations();
+            if (!_isPatientShown)
+                _isLoaded = false;
         }
 
         private void OnPatientLoaded()
@@ -62,6 +65,7 @@ namespace elneLia.Views.Patients.Details
             // The container is rebuilt and swapped in whole each time the patient loads.
             new PropertyDisplayUIGenerator().AddPropertyDisplays(_vm.UI, propertiesContainer.Children);
             propertiesScrollView.Content = propertiesContainer;
+            _isPatientShown = true;
         }
     }
 }
