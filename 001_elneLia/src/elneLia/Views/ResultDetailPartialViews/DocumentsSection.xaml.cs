@@ -120,8 +120,12 @@ namespace elneLia.Views.ResultDetailPartialViews
                 DocumentsRow_OnClick((GetResultDocument) docObject);
             });
 
-            // Throws if Documents is null. Only assigning a non-null collection reaches this loop,
-            // because the property's default value does not raise a change.
+            // A null Documents leaves the section with no rows.
+            if (Documents == null)
+            {
+                return;
+            }
+
             foreach (GetResultDocument doc in Documents)
             {
                 stack_documents.Children.Add(new DocumentsRow(doc, documentRowOnTapCommand));
