@@ -76,8 +76,9 @@ namespace elneLia.Views.Results.Course
                     var resultDates = cumulativeTestResult.Select(x => x.ReportDate.Value)
                         .ToList();
 
-                    DateRangeDisplay =
-                        $"{resultDates.Min().ToDisplayDate()} - {resultDates.Max().ToDisplayDate()} ({resultDates.Count})";
+                    DateRangeDisplay = resultDates.Count > 0
+                        ? $"{resultDates.Min().ToDisplayDate()} - {resultDates.Max().ToDisplayDate()} ({resultDates.Count})"
+                        : string.Empty;
 
                     await TestResults.SetFirstPage(cumulativeTestResult
                         .Select(x => new CourseTestResultViewModel(x))
