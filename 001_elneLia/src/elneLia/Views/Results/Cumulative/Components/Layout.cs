@@ -37,8 +37,8 @@ namespace elneLia.Views.Results.Cumulative.Components
                 var position = newValue as GridPositionViewModel;
                 // Column and span are re-applied together on every change, so a cell never keeps
                 // the column of a previous position.
-                view.SetValue(Grid.ColumnProperty, position?.Column);
-                view.SetValue(Grid.ColumnSpanProperty, position?.ColumnSpan);
+                view.SetValue(Grid.ColumnProperty, position?.Column ?? (int) Grid.ColumnProperty.DefaultValue);
+                view.SetValue(Grid.ColumnSpanProperty, position?.ColumnSpan ?? (int) Grid.ColumnSpanProperty.DefaultValue);
             }
         }
 
