@@ -203,16 +203,15 @@ namespace elneLia.Views.Results.CumulativeResultView.Patial
         {
             var row = new StackLayout { Orientation = StackOrientation.Horizontal, Spacing = 0 };
 
-            // The key is resolved through the reference result, so a test ident missing from that
-            // result yields a default pair with a null Key, and every cell in the row becomes an
-            // empty placeholder.
+            // The ident is looked up in each result directly, so a test ident missing from the
+            // reference result still shows the values that other results hold for it.
             var firstResultEntry = SectionResults[resultMaxTests].FirstOrDefault(x => x.Key == ident);
             var resultList = new List<GetCumulativeResultsResultData>();
             foreach (var result in Results)
             {
-                if (firstResultEntry.Key != null && SectionResults[result].ContainsKey(firstResultEntry.Key))
+                if (ident != null && SectionResults[result].ContainsKey(ident))
                 {
-                    resultList.Add(SectionResults[result][firstResultEntry.Key]);
+                    resultList.Add(SectionResults[result][ident]);
                 }
                 else
                 {
