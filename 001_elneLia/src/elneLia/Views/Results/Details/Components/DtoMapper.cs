@@ -76,9 +76,9 @@ namespace elneLia.Views.Results.Details.Components
                 foreach (GetResultResultData testData in sourceSection.Value)
                 {
                     var testNode = new Node(false, testData.TestIdent, testData);
-                    // For the first test lastRequest is null, so the comparison is against null
-                    // and a new request node is always started.
-                    if (testData.RequestIdent != lastRequest?.Ident)
+                    // For the first test lastRequest is null, so a new request node is always
+                    // started.
+                    if (lastRequest is null || testData.RequestIdent != lastRequest.Ident)
                     {
                         // The request node reuses the first test's data to carry the request ident
                         // and name for the header row.
