@@ -85,13 +85,27 @@ namespace elneLia.Views
             // a detail page, only refresh and keep the current filters.
             if (_isFirstStart)
             {
-                await _vm.LoadResults(null, null, ResultCategoryFilter.None);
+                try
+                {
+                    await _vm.LoadResults(null, null, ResultCategoryFilter.None);
+                }
+                catch (Exception exception)
+                {
+                    Console.WriteLine(exception);
+                }
                 _isFirstStart = false;
                 EnableCounter();
             }
             else
             {
-                await _vm.RefreshResult();
+                try
+                {
+                    await _vm.RefreshResult();
+                }
+                catch (Exception exception)
+                {
+                    Console.WriteLine(exception);
+                }
             }
             // OnAppearing runs every time the page is shown. Unsubscribing first keeps exactly one
             // handler, so the archived popup appears once and not once per earlier appearance.
