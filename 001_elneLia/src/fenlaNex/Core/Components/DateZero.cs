@@ -255,9 +255,11 @@ namespace fenlaNex.Core.Components
             var culturalDateFormatString = culture.DateTimeFormat.ShortDatePattern;
             int year, month, day;
 
-            // Dash input is read as year-month-day; a time after a space or 'T' is ignored. For
+            // Dash input is read as year-month-day when the culture does not separate with dashes
+            // or the first part has four digits; a time after a space or 'T' is ignored. For
             // example, "2020-00-00" gives unknown month and day.
-            if (value.Contains("-"))
+            if (value.Contains("-") &&
+                (culture.DateTimeFormat.DateSeparator != "-" || value.Split('-')[0].Trim().Length == 4))
             {
                 var parts = value.Split(new char[] {'-', ' ', 'T'});
                 year = int.Parse(parts[0]);
