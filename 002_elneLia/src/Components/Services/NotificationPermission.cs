@@ -17,8 +17,13 @@ namespace elneLia.Components.Services
         /// </summary>
         public Task<PermissionStatus> CheckStatusAsync()
         {
-            // PostNotifications is a runtime permission only from Android 13; ContextCompat gives
-            // the result on every level.
+            // PostNotifications is a runtime permission only from Android 13; below that level
+            // it needs no grant.
+            if (Android.OS.Build.VERSION.SdkInt < Android.OS.BuildVersionCodes.Tiramisu)
+            {
+                return Task.FromResult(PermissionStatus.Granted);
+            }
+
             var result = ContextCompat.CheckSelfPermission(Application.Context, Android.Manifest.Permission.PostNotifications);
             if (result == Permission.Granted)
             {
