@@ -127,8 +127,9 @@ namespace elneLia.Views.Results.Overview.Components
 
         private async Task SaveFilter()
         {
-            // The popup is removed before the save page opens. The save page receives the opening
-            // snapshot, not the current form state.
+            // The popup is removed before the save page opens. Closing it hands the form state to
+            // the result list, which copies it into this same filter object, so the save page
+            // receives the current state.
             await Close();
             await NavigationUtils.ShowModal(new SaveResultFilterPage(_filterSnapshot));
         }
