@@ -31,7 +31,7 @@ namespace elneLia.Components
         public static readonly BindableProperty FormPropertyProperty = ValidatableInputProperties.CreateFormPropertyProperty((s, o, n) =>
         {
             var c = s as AppDatePicker;
-            c.OnFormPropertyChanged((FormProperty)o, (FormProperty)n);
+            c.OnFormPropertyChanged(o, n);
         });
 
         public static readonly BindableProperty HasErrorsProperty = ValidatableInputProperties.HasErrorsProperty;

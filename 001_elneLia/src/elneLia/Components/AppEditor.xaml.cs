@@ -44,7 +44,7 @@ namespace elneLia.Components
         public static readonly BindableProperty FormPropertyProperty = ValidatableInputProperties.CreateFormPropertyProperty((s, o, n) =>
         {
             var c = s as AppEditor;
-            c.OnFormPropertyChanged((FormProperty)o, (FormProperty)n);
+            c.OnFormPropertyChanged(o, n);
         });
 
         public static readonly BindableProperty HasErrorsProperty = ValidatableInputProperties.HasErrorsProperty;
