@@ -12,7 +12,7 @@ namespace elneLia.Views.Configuration
     public class DisplaySettingsPageViewModel : ViewModels.BaseViewModel
     {
         private readonly ResultListViewKind _originalInitialResultListViewKind;
-        private bool _areExtendedPdfOptionsEnabled;
+        private bool _isPdfFileSharingEnabled;
         private bool _isValueGraphDisplayEnabled;
         private string _initialResultListViewKind;
         private bool _areScreenshotsEnabled;
@@ -96,8 +96,8 @@ namespace elneLia.Views.Configuration
 
         public bool IsPdfFileSharingEnabled
         {
-            get { return _areExtendedPdfOptionsEnabled; }
-            set { SetProperty(ref _areExtendedPdfOptionsEnabled, value); }
+            get { return _isPdfFileSharingEnabled; }
+            set { SetProperty(ref _isPdfFileSharingEnabled, value); }
         }
 
         public bool IsValueGraphDisplayEnabled
