@@ -44,14 +44,14 @@ namespace elneLia.Views.LaboratoryPages.LaboratoryPartialPages
             {
                 // Entry texts start as "" in the XAML and are sent unchecked, so empty mail, phone
                 // or message values reach the service.
-                var i = new LaboratorySendMessageRequest
+                var request = new LaboratorySendMessageRequest
                 {
                     EMail = entr_mail.Text,
                     Message = entr_Text.Text,
                     Phone = entr_phone.Text
                 };
                 _currentCancellationTokenSource = cancellationToken;
-                await service.SendMessage(new LaboratoryService.SendMessageArgs(i, cancellationToken.Token));
+                await service.SendMessage(new LaboratoryService.SendMessageArgs(request, cancellationToken.Token));
                 if (cancellationToken.IsCancellationRequested)
                     return;
             
