@@ -44,8 +44,8 @@ namespace elneLia.Views.LaboratoryPages.LaboratorysOverview
             LaboratoryGetResponse response;
             try
             {
-                var productApi = new LaboratoryService();
-                response = await productApi.GetLaboratoryAsync(new LaboratoryService.GetArgs(laboratory.Id));
+                var laboratoryService = new LaboratoryService();
+                response = await laboratoryService.GetLaboratoryAsync(new LaboratoryService.GetArgs(laboratory.Id));
             }
             catch (Exception e)
             {
