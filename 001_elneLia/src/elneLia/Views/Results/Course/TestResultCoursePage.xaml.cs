@@ -70,8 +70,8 @@ namespace elneLia.Views.Results.Course
             var baseWidthLowerBound = _currentWidth - 24;
 
             int width = 20;
-            var data = _vm.WholeChart.Entries.Count();
-            var chartRequestedWidth = width * data;
+            var entryCount = _vm.WholeChart.Entries.Count();
+            var chartRequestedWidth = width * entryCount;
 
             _chart.WidthRequest = Math.Max(baseWidthLowerBound, chartRequestedWidth);
         }
