@@ -149,13 +149,13 @@ namespace elneLia.ViewModels
             }
         }
 
-        private bool _isPostboxCountyCodeCityVisible;
+        private bool _isPostboxCountryCodeVisible;
         public bool IsPostboxCountryCodeCVisible
         {
-            get { return _isPostboxCountyCodeCityVisible; }
+            get { return _isPostboxCountryCodeVisible; }
             set
             {
-                _isPostboxCountyCodeCityVisible = value;
+                _isPostboxCountryCodeVisible = value;
                 OnPropertyChanged("IsPostboxCountryCodeCVisible");
             }
         }
