@@ -98,7 +98,7 @@ namespace elneLia.Views.Laboratories
 
         private SimplePyjamaExpander CreateList(UIList list)
         {
-            var grid = new StackLayout { VerticalOptions = LayoutOptions.Start };
+            var entriesLayout = new StackLayout { VerticalOptions = LayoutOptions.Start };
 
             // Items of the list that are not divisions are skipped silently here rather than
             // rejected.
@@ -106,10 +106,10 @@ namespace elneLia.Views.Laboratories
             {
                 var entry = CreateEntry(div);
                 entry.Padding = new Thickness(0, 0, 0, StyleUtils.ViewSpacing);
-                grid.Children.Add(entry);
+                entriesLayout.Children.Add(entry);
             }
 
-            return new SimplePyjamaExpander(FontIcon.FileMedicalAlt, list.Text, grid, true);
+            return new SimplePyjamaExpander(FontIcon.FileMedicalAlt, list.Text, entriesLayout, true);
         }
 
         /// <summary>
