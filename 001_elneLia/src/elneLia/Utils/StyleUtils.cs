@@ -30,7 +30,7 @@ namespace elneLia.Utils
         /// This is the same value as UIDelayDurationMilliseconds, for APIs that take a TimeSpan
         /// instead of an integer.
         /// </summary>
-        public static readonly TimeSpan UIDelayDuration = TimeSpan.FromMilliseconds(300);
+        public static readonly TimeSpan UIDelayDuration = TimeSpan.FromMilliseconds(UIDelayDurationMilliseconds);
 
         /// <summary>
         /// This is read once, when the class is first used. Application.Current must already exist

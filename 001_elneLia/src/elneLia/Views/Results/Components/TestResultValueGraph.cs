@@ -23,7 +23,7 @@ namespace elneLia.Views.Results.Components
             AutomationId = nameof(TestResultValueDisplay) + "_Graph";
             // This should match TestResultValueGraphLayoutInfo.Height so the marker covers the
             // full height.
-            HeightRequest = 20;
+            HeightRequest = TestResultValueGraphLayoutInfo.Height;
             for (int stripeIndex = 0; stripeIndex < 5; stripeIndex++)
             {
                 BoxView stripe = new BoxView()
