@@ -37,8 +37,7 @@ namespace elneLia.Services
 
         public async Task<GetResultUserFiltersResponse> GetSavedFilterList()
         {
-            var response = await this.UserFiltersCoreAsync(new UserFiltersArgs());
-            return response;
+            return await this.UserFiltersCoreAsync(new UserFiltersArgs());
         }
 
         public Task<GetResultCounterResponse> GetCounterAsync(GetCounterArgs args)

@@ -233,8 +233,7 @@ namespace elneLia.Utils
 			if (items == null)
 				return new TGrouping[0];
 
-			var groupings = GroupingsFactory(items).ToList();
-			return groupings;
+			return GroupingsFactory(items).ToList();
 		}
 
 		/// <summary>

@@ -40,8 +40,7 @@ namespace elneLia.Views
 				if (item != null)
 				{
 					ItemsListView.SelectedItem = null;
-					var id = item.Id;
-					await Navigation.PushAsync(new NewsDetailPage(id));
+					await Navigation.PushAsync(new NewsDetailPage(item.Id));
 				}
 			}
 			finally

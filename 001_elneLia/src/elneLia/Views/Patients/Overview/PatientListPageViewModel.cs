@@ -49,8 +49,7 @@ namespace elneLia.Views.Patients.Overview
                     var groups = patients.GroupBy(x => x.NameSort)
                         .Select(grouping =>
                         {
-                            var list = new PatientGrouping(grouping.Key, grouping);
-                            return list;
+                            return new PatientGrouping(grouping.Key, grouping);
                         });
                     return groups;
                 },
