@@ -34,9 +34,9 @@ namespace elneLia.Views.FAQ
             sl_FAQGroups.Children.Clear();
             // A null or empty list leaves the page blank.
             if (_vm.FAQList == null || _vm.FAQList.Count <= 0) return;
-            foreach (FaqGetListResponseEntry i in _vm.FAQList)
+            foreach (FaqGetListResponseEntry entry in _vm.FAQList)
             {
-                sl_FAQGroups.Children.Add(new FAQGroup(i.Question,i.Answer));
+                sl_FAQGroups.Children.Add(new FAQGroup(entry.Question,entry.Answer));
             }
         }
 
