@@ -89,14 +89,14 @@ namespace elneLia.Views.LaboratoryPages.LaboratoryPartialPages
 
         private void Website_Tapped(object sender, EventArgs e)
         {
-            string temp = lb_Website.Text;
+            string url = lb_Website.Text;
 
-            if(!temp.Contains(HTTP) && !temp.Contains(HTTPS))
+            if(!url.Contains(HTTP) && !url.Contains(HTTPS))
             {
-                temp = HTTP + temp;
+                url = HTTP + url;
             }
 
-            Device.OpenUri(new Uri(temp));
+            Device.OpenUri(new Uri(url));
         }
     }
 }
