@@ -11,7 +11,6 @@ namespace elneLia.Views.Configuration
 {
     public class DisplaySettingsPageViewModel : ViewModels.BaseViewModel
     {
-        private readonly ResultListViewKind _originalInitialResultListViewKind;
         private bool _isPdfFileSharingEnabled;
         private bool _isValueGraphDisplayEnabled;
         private string _initialResultListViewKind;
@@ -52,7 +51,6 @@ namespace elneLia.Views.Configuration
             // Written to the field rather than the property, so no change notification or save
             // fires. The value is the name of the Today member.
             _initialResultListViewKind = (string)InitialResultListViewKinds.First(x => (string)x.Value == ResultListViewKind.Today.ToString()).Value;
-            _originalInitialResultListViewKind = LocalstorageService.GetInitialResultListViewKind();
 
             ResultsToday = GetCheckBoxModel(ResultListViewKind.Today);
             ResultsThisWeek = GetCheckBoxModel(ResultListViewKind.Week);

@@ -205,7 +205,6 @@ namespace elneLia.Views.Results.CumulativeResultView.Patial
 
             // The ident is looked up in each result directly, so a test ident missing from the
             // reference result still shows the values that other results hold for it.
-            var firstResultEntry = SectionResults[resultMaxTests].FirstOrDefault(x => x.Key == ident);
             var resultList = new List<GetCumulativeResultsResultData>();
             foreach (var result in Results)
             {
