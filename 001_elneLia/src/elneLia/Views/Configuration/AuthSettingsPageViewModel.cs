@@ -91,8 +91,9 @@ namespace elneLia.Views.Configuration
             // resets the switch to off and stores nothing. Turning it off needs no check.
             if (enabled && !await _biometricAuthenticator.Authenticate())
             {
-                _isBioAuthEnabled = true;
-                IsBioAuthEnabled = false;
+                // The value is already off, so only the change is raised: the switch the user
+                // turned on goes back to off.
+                OnPropertyChanged(nameof(IsBioAuthEnabled));
                 return;
             }
 
