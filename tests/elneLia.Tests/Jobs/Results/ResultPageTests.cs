@@ -126,7 +126,8 @@ namespace elneLia.Tests.Jobs.Results
 
             screen = app.Tap("tap area \"Course\"");
             Assert.Contains("# [TestResultCoursePage]", screen);
-            Assert.Contains("\"27.05.2026 - 13.12.2026 (6)\"", screen);
+            var today = System.DateTime.Today;
+            Assert.Contains($"\"{today.AddDays(-200):dd.MM.yyyy} - {today:dd.MM.yyyy} (6)\"", screen);
             var values = Regex.Matches(screen, "\"(\\d\\.\\d) mmol/l\"").Select(m => m.Groups[1].Value);
             Assert.Equal(new[] { "4.2", "4.3", "4.5", "4.8", "5.6", "6.4" }, values);
         }
@@ -146,7 +147,7 @@ namespace elneLia.Tests.Jobs.Results
             Assert.Contains("list (1-12 of 18; scroll for more)", screen);
 
             app.Tap("button \"Filter\"");
-            app.Execute($"date {app.Number("\"From\"")} 2026-11-01");
+            app.Execute($"date {app.Number("\"From\"")} {System.DateTime.Today.AddDays(-42):yyyy-MM-dd}");
             app.Execute($"toggle {InPopup(app, "\"Kalium\"")}");
             screen = app.Execute($"tap {app.Number("# [CumulativeFilterPopupPage]")}");
             Assert.DoesNotContain("popup", screen);

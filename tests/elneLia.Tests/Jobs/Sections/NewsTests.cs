@@ -19,7 +19,8 @@ namespace elneLia.Tests.Jobs.Sections
             using var app = AccountSteps.LoggedIn(server);
 
             var screen = app.OpenFromMenu("News");
-            Assert.Matches("# \\[NewsListPage\\]\\n\\s*list \\(3\\)\\n\\s*\\[1\\] tap area \"12/11/2026\"", screen);
+            var twoDaysAgo = System.DateTime.Today.AddDays(-2).ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture);
+            Assert.Matches($"# \\[NewsListPage\\]\\n\\s*list \\(3\\)\\n\\s*\\[1\\] tap area \"{twoDaysAgo}\"", screen);
             Assert.Contains("\"Neue Öffnungszeiten der Probenannahme\"", screen);
 
             screen = app.Execute("tap 1");
