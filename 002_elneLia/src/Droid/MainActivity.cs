@@ -121,15 +121,14 @@ namespace elneLia.Droid
                 // Yields once before changing orientation, so the request runs after the current
                 // callback returns.
                 await Task.Delay(1);
+                // A fixed orientation that the sensor doesn't change; Locked here would keep the
+                // rotation the screen still has before it turns.
                 RequestedOrientation = ScreenOrientation.Landscape;
-                // Locked keeps the orientation just applied.
-                RequestedOrientation = ScreenOrientation.Locked;
             }
             else if (((App)App.Current).RestrictRotation && Device.Idiom == TargetIdiom.Phone)
             {
                 await Task.Delay(1);
                 RequestedOrientation = ScreenOrientation.Portrait;
-                RequestedOrientation = ScreenOrientation.Locked;
             }
             else if (Device.Idiom != TargetIdiom.Tablet)
                 this.RequestedOrientation = ScreenOrientation.User;

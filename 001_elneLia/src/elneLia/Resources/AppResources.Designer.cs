@@ -1968,6 +1968,12 @@ namespace elneLia.Resources {
             }
         }
         
+        internal static string Result_InitialDays {
+            get {
+                return ResourceManager.GetString("Result_InitialDays", resourceCulture);
+            }
+        }
+        
         internal static string Result_Investigation {
             get {
                 return ResourceManager.GetString("Result_Investigation", resourceCulture);

@@ -14,8 +14,8 @@ namespace elneLia.Services
 	{
 
 		/// <summary>
-		/// Any failure, including the specific errors thrown below, reaches the caller as the
-		/// generic register error.
+		/// The status errors thrown below reach the caller as they are; any other failure reaches it
+		/// as the generic register error.
 		/// </summary>
 		public async Task ChangePassword(string newPassword, string oldPassword, CancellationToken cancellationToken = default(CancellationToken))
 		{
@@ -38,7 +38,7 @@ namespace elneLia.Services
                         throw new Exception(AppResources.api_error_register_UNKNOWN_ERROR);
 	            }
 			}
-			catch (Exception e)
+			catch (Exception e) when (e.GetType() != typeof(Exception))
 			{
 				Console.WriteLine(e);
 				throw new Exception(AppResources.api_error_register_UNKNOWN_ERROR);
@@ -46,8 +46,9 @@ namespace elneLia.Services
 		}	
 		
 		/// <summary>
-		/// Requests a password reset for the given email and username; every failure, including
-		/// cancellation, throws the generic reset error.
+		/// Requests a password reset for the given email and username; the status errors thrown
+		/// below pass on as they are, and every other failure, cancellation included, throws the
+		/// generic reset error.
 		/// </summary>
 		public async Task ResetPassword(string email, string username, CancellationToken cancellationToken = default(CancellationToken))
 		{
@@ -65,7 +66,7 @@ namespace elneLia.Services
                         throw new Exception(AppResources.api_error_resetPassword_UNKNOWN_ERROR);
 	            }
 			}
-			catch (Exception e)
+			catch (Exception e) when (e.GetType() != typeof(Exception))
 			{
 				Console.WriteLine(e);
 				throw new Exception(AppResources.api_error_resetPassword_UNKNOWN_ERROR);

@@ -133,8 +133,8 @@ namespace elneLia.Utils
             }
 
             /// <summary>
-            /// Guarded so that Cancel() and the finally blocks in Perform can both dispose the same
-            /// operation.
+            /// Guarded so that a second call does nothing. The finally blocks in Perform dispose each
+            /// operation once it has ended.
             /// </summary>
             public void Dispose()
             {
@@ -197,8 +197,9 @@ namespace elneLia.Utils
         }
 
         /// <summary>
-        /// Drops any pending data-changed event, then cancels and disposes every tracked operation.
-        /// The loop runs over a copy because items are removed inside it.
+        /// Drops any pending data-changed event, then cancels every tracked operation. A running
+        /// operation can still read its token; it is disposed when its Perform ends. The loop runs
+        /// over a copy because items are removed inside it.
         /// </summary>
         public void Cancel()
         {
@@ -212,7 +213,6 @@ namespace elneLia.Utils
                     {
                         _operations.Remove(operation);
                         operation.Cancel();
-                        operation.Dispose();
                     }
                 }
             }

@@ -94,11 +94,11 @@ namespace elneLia.ViewModels
         {
             try
             {
-                List<LaboratoryGetListResponseEntry> currentLaboratorys = new List<LaboratoryGetListResponseEntry>(Laboratories);
-
-                // _page is incremented before the call and stays incremented even if the request
-                // throws.
+                // _page is incremented before the call, so a call that starts meanwhile asks for the
+                // page after it; a failed request steps it back.
                 List<LaboratoryGetListResponseEntry> nextLaboratorys = await GetLaboratorysAsync(++_page);
+                // Copied after the await, so a page that another call added meanwhile is kept.
+                List<LaboratoryGetListResponseEntry> currentLaboratorys = new List<LaboratoryGetListResponseEntry>(Laboratories);
 
                 // An empty page leaves the list as is; later scrolls still try further page
                 // numbers.
@@ -110,6 +110,7 @@ namespace elneLia.ViewModels
             }
             catch (Exception e)
             {
+                _page--;
                 await PopupUtils.ShowError(e.Message);
             }
             finally

@@ -117,12 +117,18 @@ namespace elneLia.ViewModels
                 }
 
                 PatientsGrouped = SortList(patients);
-                LeaveBusyState();
 
             }
             catch (Exception exception)
             {
                 Console.WriteLine(exception);
+                // A load cancelled by a newer search ends quietly.
+                if (!cancellationToken.IsCancellationRequested)
+                    await PopupUtils.ShowError(exception.Message);
+            }
+            finally
+            {
+                LeaveBusyState();
             }
         }
 
@@ -147,10 +153,11 @@ namespace elneLia.ViewModels
                 // LoadPatients resets the flag.
                 if (_lastPageReached) return;
 
-                var currentPatients = new ObservableCollection<Grouping<string, Patient>>(_patientsGrouped);
-                // The page is advanced before the request, so a failed request still skips that
-                // page number on the next call.
+                // The page is advanced before the request, so a call that starts meanwhile asks for
+                // the page after it; a failed request steps it back.
                 var result = await GetPatientsAsync(_currentSearch, ++_page);
+                // Copied after the await, so a page that another call added meanwhile is kept.
+                var currentPatients = new ObservableCollection<Grouping<string, Patient>>(_patientsGrouped);
 
                 var newPatients = SortList(result.ToList());
 
@@ -170,6 +177,7 @@ namespace elneLia.ViewModels
             }
             catch (Exception e)
             {
+                _page--;
                 await PopupUtils.ShowError(e.Message);
             }
             finally

@@ -262,6 +262,8 @@ namespace elneLia.ViewModels
             }
             catch (Exception exception)
             {
+                // The failed page is fetched again on the next call.
+                _page--;
                 await PopupUtils.ShowError(exception.Message);
             }
             finally
@@ -300,14 +302,14 @@ namespace elneLia.ViewModels
                 Results.Clear();
                 _page = 0;
                 _lastPageReached = false;
-                _currentGetResultsCancellationTokenSource = new CancellationTokenSource();
+                var cancellationTokenSource = _currentGetResultsCancellationTokenSource = new CancellationTokenSource();
                 _currentGetResultsTask = service.GetResultsAsync(search, filter, categoryFilter, 0, _startDate,
-                    _endDate, _resultArea, _currentGetResultsCancellationTokenSource.Token);
+                    _endDate, _resultArea, cancellationTokenSource.Token);
                 var results = await _currentGetResultsTask;
 
-                // A newer LoadResults has replaced and cancelled this token source, so this older
+                // A newer LoadResults has cancelled this call's token source, so this older
                 // response is dropped.
-                if (_currentGetResultsCancellationTokenSource?.IsCancellationRequested ?? false)
+                if (cancellationTokenSource.IsCancellationRequested)
                 {
                     return;
                 }

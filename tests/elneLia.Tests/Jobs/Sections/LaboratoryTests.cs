@@ -37,6 +37,7 @@ namespace elneLia.Tests.Jobs.Sections
             screen = app.TapOn("\"Kreatinin\"");
             Assert.Contains("[RequestPage]", screen);
             Assert.Contains("\"Serum\"", screen);
+            Assert.Matches("\"Initial days\"\\n\\s*\"1\"\\n", screen);
             Assert.Contains("\"Male (18 years): 0.7 - 1.2 mg/dl\"", screen);
 
             app.Execute("back");

@@ -51,7 +51,7 @@ namespace elneLia.Views.Laboratories
 					tap.SetBinding(TapGestureRecognizer.CommandProperty, new Binding("BindingContext.OpenMessageCommand", source: this));
 					tap.SetBinding(TapGestureRecognizer.CommandParameterProperty, ".");
 
-					var item = new ContentView();
+					var item = new ContentView { Content = (View) CreateMessageEntryTemplate().CreateContent() };
 					item.GestureRecognizers.Add(tap);
 					return item;
 				})

@@ -16,11 +16,6 @@ namespace elneLia.Views.Laboratories
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class LaboratoryMessageDetailPage : AppContentPage
     {
-        public LaboratoryMessageDetailPage()
-        {
-            InitializeComponent();
-        }
-
         public LaboratoryMessageDetailPage(LaboratoryMessageDetailPageViewModel detailPageViewModel)
         {
             InitializeComponent();

@@ -55,7 +55,7 @@ namespace elneLia.Views.Laboratories
 
             // Properties appear in this call order; each is skipped when its value is null or
             // blank.
-            AddProperty(AppResources.Result_ClinicalIndication, request.InitialDays);
+            AddProperty(AppResources.Result_InitialDays, request.InitialDays);
             AddServiceLocation(request);
             AddProperty(AppResources.Result_ClinicalIndication, request.ClinicalIndication);
             AddProperty(AppResources.Result_Preanalytics, request.Preanalytics);

@@ -49,12 +49,12 @@ namespace elneLia.Views.Results.Cumulative.Components
             BindableProperty.CreateAttached("Width", typeof(double), typeof(LayoutBehavior), 0.0, BindingMode.TwoWay, 
                 propertyChanged: OnWidthChanged);
 
-        public static GridPositionViewModel GetWidth(BindableObject view)
+        public static double GetWidth(BindableObject view)
         {
-            return (GridPositionViewModel) view.GetValue(WidthProperty);
+            return (double) view.GetValue(WidthProperty);
         }
 
-        public static void SetWidth(BindableObject view, GridPositionViewModel value)
+        public static void SetWidth(BindableObject view, double value)
         {
             view.SetValue(WidthProperty, value);
         }
