@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Text.RegularExpressions;
 using elneLia.Tests.Jobs.Account;
@@ -126,7 +127,7 @@ namespace elneLia.Tests.Jobs.Results
 
             screen = app.Tap("tap area \"Course\"");
             Assert.Contains("# [TestResultCoursePage]", screen);
-            var today = System.DateTime.Today;
+            var today = DateTime.Today;
             Assert.Contains($"\"{today.AddDays(-200):dd.MM.yyyy} - {today:dd.MM.yyyy} (6)\"", screen);
             var values = Regex.Matches(screen, "\"(\\d\\.\\d) mmol/l\"").Select(m => m.Groups[1].Value);
             Assert.Equal(new[] { "4.2", "4.3", "4.5", "4.8", "5.6", "6.4" }, values);
@@ -147,7 +148,7 @@ namespace elneLia.Tests.Jobs.Results
             Assert.Contains("list (1-12 of 18; scroll for more)", screen);
 
             app.Tap("button \"Filter\"");
-            app.Execute($"date {app.Number("\"From\"")} {System.DateTime.Today.AddDays(-42):yyyy-MM-dd}");
+            app.Execute($"date {app.Number("\"From\"")} {DateTime.Today.AddDays(-42):yyyy-MM-dd}");
             app.Execute($"toggle {InPopup(app, "\"Kalium\"")}");
             screen = app.Execute($"tap {app.Number("# [CumulativeFilterPopupPage]")}");
             Assert.DoesNotContain("popup", screen);

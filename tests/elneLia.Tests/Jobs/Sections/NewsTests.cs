@@ -1,3 +1,5 @@
+using System;
+using System.Globalization;
 using elneLia.Tests.Jobs.Account;
 using elneLia.Tests.Jobs.Results;
 using System.Text.Json.Nodes;
@@ -19,7 +21,7 @@ namespace elneLia.Tests.Jobs.Sections
             using var app = AccountSteps.LoggedIn(server);
 
             var screen = app.OpenFromMenu("News");
-            var twoDaysAgo = System.DateTime.Today.AddDays(-2).ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture);
+            var twoDaysAgo = DateTime.Today.AddDays(-2).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
             Assert.Matches($"# \\[NewsListPage\\]\\n\\s*list \\(3\\)\\n\\s*\\[1\\] tap area \"{twoDaysAgo}\"", screen);
             Assert.Contains("\"Neue Öffnungszeiten der Probenannahme\"", screen);
 
